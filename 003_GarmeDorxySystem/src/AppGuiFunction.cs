@@ -707,7 +707,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
 					{
 						tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_MEASUREMENT_UNIT_SCALE_SHORT_NAME_X, tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName);
 						isParameterReplaced = true;
@@ -732,7 +732,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
 					{
 						// The long name is used here, but the guard tests the short name, so a
 						// unit needs a short name for its long name to appear.
@@ -757,7 +757,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
 					{
 						// NumberOfPixels and LengthInUnits are written with default ToString,
 						// which follows the current culture's decimal separator.
@@ -782,7 +782,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleX != null) && (tmpForm.CurrentScaleX.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleX.UnitOfMeasurement != null) && (tmpForm.CurrentScaleX.UnitOfMeasurement.ShortUnitName != null))
 					{
 						tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_MEASUREMENT_UNIT_LENGTH_IN_UNITS_X, tmpForm.CurrentScaleX.UnitOfMeasurement.LengthInUnits.ToString());
 						isParameterReplaced = true;
@@ -806,7 +806,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
 					{
 						tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_MEASUREMENT_UNIT_SCALE_SHORT_NAME_Y, tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName);
 						isParameterReplaced = true;
@@ -829,7 +829,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
 					{
 						tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_MEASUREMENT_UNIT_SCALE_LONG_NAME_Y, tmpForm.CurrentScaleY.UnitOfMeasurement.UnitName);
 						isParameterReplaced = true;
@@ -852,7 +852,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
 					{
 						tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_MEASUREMENT_UNIT_SCALE_PIXELS_Y, tmpForm.CurrentScaleY.UnitOfMeasurement.NumberOfPixels.ToString());
 						isParameterReplaced = true;
@@ -875,7 +875,7 @@ namespace GarmeDor.xySystem
 				{
 					tmpForm = (frmXySystem)xySystemObjects.XySystemObject;
 
-					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.SIMPLE_CALIBRATED_SCALE) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
+					if ((tmpForm.CurrentScaleY != null) && (tmpForm.CurrentScaleY.Scale == ApplicatiobObjectWrapper.SCALE.MEASUREMENT_UNIT) && (tmpForm.CurrentScaleY.UnitOfMeasurement != null) && (tmpForm.CurrentScaleY.UnitOfMeasurement.ShortUnitName != null))
 					{
 						tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y, tmpForm.CurrentScaleY.UnitOfMeasurement.LengthInUnits.ToString());
 						isParameterReplaced = true;

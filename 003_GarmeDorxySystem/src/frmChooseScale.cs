@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ApplicatiobObjectWrapper;
 using ApplicationGeneral;
 using ApplicationObjectWrapper;
-using ApplicationPrimaryWrapper;
 using GarmeDor.PrimaryProjects;
 using GarmeDor.xySystem.UserControls;
 
@@ -15,6 +14,7 @@ namespace GarmeDor.xySystem
     public partial class frmChooseScale : PrimaryProjects.AppGeneralForm
     {
         private AppScale _unit;
+        private AppDefs.AXIS _axis;
         private frmXySystem _xySystem;
         private AppUnit _customUnit;
         private string pathToUnitsFile;
@@ -95,7 +95,7 @@ namespace GarmeDor.xySystem
                             {
                                 rdoScaleSimpleValue.Checked = true;
                             }
-                            else if (_xySystem.CurrentScaleX.Scale == AppDefs.SCALE.LOG_10)
+                            else if (_xySystem.CurrentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                             {
                                 rdoScaleLog10.Checked = true;
                             }
@@ -141,7 +141,7 @@ namespace GarmeDor.xySystem
                             {
                                 rdoScaleSimpleValue.Checked = true;
                             }
-                            else if (_xySystem.CurrentScaleY.Scale == AppDefs.SCALE.LOG_10)
+                            else if (_xySystem.CurrentScaleY.Scale == AppDefs.SCALE.LOG_SCALE_10)
                             {
                                 rdoScaleLog10.Checked = true;
                             }
@@ -444,7 +444,7 @@ namespace GarmeDor.xySystem
 
             // BLANK is what remains if no radio button is checked. The three radio buttons share
             // one group box, so in normal use exactly one of them is checked.
-            _scale.Scale = AppDefs.SCALE.BLANK;
+            _scale.Scale = AppDefs.SCALE.NONE;
             if (this.rdoScaleSimpleValue.Checked)
             {
                 _scale.Scale = AppDefs.SCALE.SIMPLE_VALUE;
@@ -456,7 +456,7 @@ namespace GarmeDor.xySystem
             }
             else if (this.rdoScaleLog10.Checked)
             {
-                _scale.Scale = AppDefs.SCALE.LOG_10;
+                _scale.Scale = AppDefs.SCALE.LOG_SCALE_10;
                 _scale.LowerLimit = _lowerLimit;
                 _scale.UpperLimit = _upperLimit;
                 // The exact values entered, such as 2.5 x 10^3 = 2500, are kept apart from the

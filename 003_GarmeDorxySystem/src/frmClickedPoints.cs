@@ -911,86 +911,12 @@ namespace GarmeDor.xySystem
 
                 // initializing        
                 List<object> listActionTypes = new List<object>();
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.X);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.Y);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ActualX);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ActualY);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DistanceBetweenTwoPoints);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.TimeBetweenClicks);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.IndexOfSelection);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ClickedOn);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ClickedOnDateTime);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DeltaTime);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DisplayDecorations);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.OnePhysicalLocation);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDTimeOneLocation);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalLocation1);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalLocation2);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalTimeOne);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalTimeTwo);            
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SelectedName);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.TimeBetweenTwoPhysicalPoints);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CoordinateXCentered);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CoordinateYCentered);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DisplayX);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DisplayY);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MinX);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MinY);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MaxX);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MaxY);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ScaleX);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ScaleY);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaX1);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaX2);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaY1);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaY2);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDistance);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSlope);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSlopeRad);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSlopeDeg);                
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasDeltaX1);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasDeltaX2);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasDeltaY1);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasDeltaY2);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasDistance);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasSlope);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasSlopeRad);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CanvasSlopeDeg);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedB);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedK);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedZ);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedYRoot);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedXRoot);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedDescription);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedExtra);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedScaleX);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedScaleY);   
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CollectedDescriptionExtra);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalC);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaC);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaRoot);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaYIntercept);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaZ);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaZSDMin);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaZSDDes);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDeltaZSDEle);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalDescription);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalElevation);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalElevationRoot);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalElevationPortion);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalExtra);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalK);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalKReal);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalS);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalScaleX);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalScaleY);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSD);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalZ);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSDDesOverEle);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSDDesOverEle401);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSDDesOverEle603);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSDDesOverEle632);
-                listActionTypes.Add(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.PhysicalSDDesOverEleRIV);
+                // One tile for every parameter of the enum (NONE is no parameter).
+                foreach (AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO tile in Enum.GetValues(typeof(AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO)))
+                {
+                    if (tile != AppDefs.INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.NONE)
+                        listActionTypes.Add(tile);
+                }
                 
                 
                 // Tiles are laid out in two columns of 100x50 with 10 pixels of gap. A one-line
@@ -1636,7 +1562,7 @@ namespace GarmeDor.xySystem
             }
             catch (Exception exp)
             {
-                this.error = new AppError(AppPrimaryDefs.ERROR_GUI_COULD_NOT_SAVE_CONTENT, AppPrimaryDefs.ERROR_GUI_COULD_NOT_SAVE_CONTENT_DETAILS, exp.StackTrace + " " + exp.Message, AppPrimaryDefs.ERROR_GUI_COULD_NOT_SAVE_CONTENT_TEXT);
+                this.error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_SAVE_CONTENT, AppDefs.ERROR_GUI_COULD_NOT_SAVE_CONTENT_DETAILS, exp.StackTrace + " " + exp.Message, AppDefs.ERROR_GUI_COULD_NOT_SAVE_CONTENT_TEXT);
                 this.error.HandleError(true, false);
             }
         }

@@ -57,7 +57,7 @@ namespace GarmeDor.xySystem
             {
                 error = new AppError(ApplicatiobObjectWrapper.AppDefs.ERROR_GUI_PLEASE_REGISTER_TO_ALLOW_ADDING_MORE_CANVASES,
                                                      AppPrimaryDefs.ERROR_TYPE_INFO,
-                                                     ApplicatiobObjectWrapper.AppDefs.ERROR_GUI_PLEASE_REGISTER_TO_ALLOW_ADDING_MORE_CANVASES,
+                                                     ApplicatiobObjectWrapper.AppDefs.ERROR_GUI_PLEASE_REGISTER_TO_ALLOW_ADDING_MORE_CANVASES_DETAILS,
                                                      ApplicatiobObjectWrapper.AppDefs.ERROR_GUI_PLEASE_REGISTER_TO_ALLOW_ADDING_MORE_CANVASES_DETAILS,
                                                      ApplicatiobObjectWrapper.AppDefs.ERROR_GUI_PLEASE_REGISTER_TO_ALLOW_ADDING_MORE_CANVASES_TEXT);
                 error.HandleError(true, false);

@@ -48,13 +48,13 @@ namespace GarmeDor.xySystem
 	                
 					// LIMITED and TYPED share one axis renderer; any other scale kind besides
 					// MEASUREMENTS draws no X axis ticks.
-					if (_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LIMITED
+					if (_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE
 						||
-						_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.TYPED)
+						_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LOG_SCALE_10)
 					{
 						RenderXAxisBasedOnCurrentXUnit(sender, e);
 					}
-					else if (_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENTS)
+					else if (_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENT_UNIT)
 					{
 						RenderXAxisBasedOnCurrentXMeasurementScale(sender, e);
 					}
@@ -71,13 +71,13 @@ namespace GarmeDor.xySystem
 
 					// Same rule as the X axis: LIMITED and TYPED share one renderer, MEASUREMENTS
 					// has its own.
-					if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LIMITED
+					if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE
 					    ||
-					    _currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.TYPED)
+					    _currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LOG_SCALE_10)
 					{
 						RenderYAxisBasedOnCurrentYUnit(sender, e);
 					}
-					else if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENTS)
+					else if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENT_UNIT)
 					{
 						RenderYAxisBasedOnCurrentYMeasurementScale(sender, e);
 					}
@@ -248,7 +248,7 @@ namespace GarmeDor.xySystem
 					
 					_chooseScaleFormX.Icon = this.Icon;
 					
-					if (_chooseScaleFormX.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.X))
+					if (_chooseScaleFormX.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.X_AXIS))
 					{
 						// Unit is set only after InitializeForm succeeds, and before Show, so the
 						// window opens on the current X scale.
@@ -273,7 +273,7 @@ namespace GarmeDor.xySystem
 						
 						_chooseScaleFormX.Icon = this.Icon;
 						
-						if (_chooseScaleFormX.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.X))
+						if (_chooseScaleFormX.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.X_AXIS))
 						{
 							_chooseScaleFormX.Unit = this.CurrentScaleX;
 							_chooseScaleFormX.Show();
@@ -350,7 +350,7 @@ namespace GarmeDor.xySystem
 					
 					_chooseScaleFormY.Icon = this.Icon;
 					
-					if (_chooseScaleFormY.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.Y))
+					if (_chooseScaleFormY.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.Y_AXIS))
 					{
 						_chooseScaleFormY.Unit = this.CurrentScaleY;
 						_chooseScaleFormY.Show();
@@ -371,7 +371,7 @@ namespace GarmeDor.xySystem
 						
 						_chooseScaleFormY.Icon = this.Icon;
 						
-						if (_chooseScaleFormY.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.Y))
+						if (_chooseScaleFormY.InitializeForm(this, ApplicatiobObjectWrapper.AppDefs.AXIS.Y_AXIS))
 						{
 							_chooseScaleFormY.Unit = this.CurrentScaleY;
 							_chooseScaleFormY.Show();

@@ -41,7 +41,7 @@ namespace GarmeDor.xySystem
             double valueOnScaleAtLowerLimitPixel = this._currentScaleX.LowerLimit;
             double valueOnScaleAtUpperLimitPixel = this._currentScaleX.UpperLimit;
 
-            if (this._currentScaleX.Scale == AppDefs.SCALE.simple)
+            if (this._currentScaleX.Scale == AppDefs.SCALE.SIMPLE_VALUE)
             {
                 // The comparison uppercases only the format, so the AppDefs keys are matched
                 // regardless of how the format was typed.
@@ -91,7 +91,7 @@ namespace GarmeDor.xySystem
                     }
                 }
             }
-            else if (this._currentScaleX.Scale == AppDefs.SCALE.log)
+            else if (this._currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
             {
                 // On a log scale the limits are exponents, so the split count becomes the whole
                 // number of decades between them and each tick is one power of ten. For example,
@@ -186,7 +186,7 @@ namespace GarmeDor.xySystem
                 count++;
 
                 // Vertical second display number on x axis
-                if (this._currentScaleX.Scale == AppDefs.SCALE.simple)
+                if (this._currentScaleX.Scale == AppDefs.SCALE.SIMPLE_VALUE)
                 {
                     // The gap is the same int step on every pass, so this test gives the same
                     // result each time. Either every tick is labelled, or only the final tick and
@@ -339,7 +339,7 @@ namespace GarmeDor.xySystem
                         }
                     }
                 }
-                else if (this._currentScaleX.Scale == AppDefs.SCALE.log)
+                else if (this._currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     if (startingPixelCoordinate - lastXLocation >= this._minimumPixelLengthForShowingScaleValues)
                     {

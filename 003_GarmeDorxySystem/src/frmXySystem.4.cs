@@ -28,7 +28,7 @@ namespace GarmeDor.xySystem
                 _yAxisCoordinatesValueAndPixel.Clear(); int height = this.Height - 15; int pixelsMinimum = 25; double numberOfScaleToDrawMeasurementOf = _currentScaleY.Scale_Split_SimpleValue; double minimumOfYAxisMeasurement = _currentScaleY.LowerLimit; double maximumOfYAxisMeasurement = _currentScaleY.UpperLimit;
 
 
-                if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.NORMAL)
+                if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE)
                 {
                     // The format string is compared in upper case, so the named formats match
                     // whatever the case. Any other string is used as a composite format.
@@ -55,7 +55,7 @@ namespace GarmeDor.xySystem
                         }
                     }
                 }
-                else if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LOGARITHMIC)
+                else if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LOG_SCALE_10)
                 {
                     // On a logarithmic axis the limits are exponents of ten, so ticks fall on
                     // whole decades. For example limits 1 and 4 give (int)(4 - 1) = 3 ticks, at
@@ -121,7 +121,7 @@ namespace GarmeDor.xySystem
                     // meas reaches the upper limit.
                     for (int iterationNumber = 1; iterationNumber <= 10000; iterationNumber++)
                     {
-                        if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.NORMAL)
+                        if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE)
                         {
                             // A label is always drawn when the tick gap is at least the minimum
                             // pixel length. When the gap is smaller, only the top tick and every
@@ -198,7 +198,7 @@ namespace GarmeDor.xySystem
                                 }
                             }
                         }
-                        else if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LOGARITHMIC)
+                        else if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LOG_SCALE_10)
                         {
                             if ((lastPointPlotted - currentScaleLocation) >= _minimumPixelLengthForShowingScaleValues)
                             {

@@ -505,7 +505,7 @@ namespace GarmeDor.xySystem {
 
             // SQR scale: instead of the whole axis, interpolate between the two neighbouring tick
             // pixels in _xAxisCoordinatesValueAndPixel whose stored values are exponents of ten.
-            if (_currentScaleX.Scale == AppDefs.SCALE.SQR)
+            if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
             {
                 bool secondKeyReached = false;
 
@@ -536,7 +536,7 @@ namespace GarmeDor.xySystem {
                     valuesTwo - valuesOne;
 
                 // SQUARE
-                if (_currentScaleX.Scale == AppDefs.SCALE.SQR)
+                if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     // Stored tick values are base-10 exponents, so the span is taken between the
                     // real values, e.g. exponents 1 and 2 give 100 - 10 = 90.
@@ -547,7 +547,7 @@ namespace GarmeDor.xySystem {
                 keyOne -= 50;
                 keyTwo -= 50;
 
-                if (_currentScaleX.Scale == AppDefs.SCALE.SQR)
+                if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     // On SQR keyTwo becomes the pixel width of the local segment and newXValue the
                     // offset inside it, so the ratio is local to that segment.
@@ -556,7 +556,7 @@ namespace GarmeDor.xySystem {
 
                 int newXValue = e.X - 50;
 
-                if (_currentScaleX.Scale == AppDefs.SCALE.SQR)
+                if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     newXValue -= keyOne;
                 }
@@ -577,7 +577,7 @@ namespace GarmeDor.xySystem {
                     newValueBasedOnScale =
                                 divident * differenceBetweenUpperAndLowerLimits;
 
-                    if (_currentScaleX.Scale == AppDefs.SCALE.NORMAL || _currentScaleX.Scale == AppDefs.SCALE.REV)
+                    if (_currentScaleX.Scale == AppDefs.SCALE.SIMPLE_VALUE || _currentScaleX.Scale == AppDefs.SCALE.MEASUREMENT_UNIT)
                     {
                         // Works out to valuesTwo at the upper edge and the upper value minus the
                         // full span at the lower edge; with span 0..200 and offset 50 the result
@@ -587,7 +587,7 @@ namespace GarmeDor.xySystem {
                                 - _valueToBeDrawnOnCoordinateForUpperLimitX
                                     - newValueBasedOnScale);
                     }
-                    else if (_currentScaleX.Scale == AppDefs.SCALE.SQR)
+                    else if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                     {
                         // For SQR the result is 10^valuesTwo minus the span plus the offset, i.e.
                         // linear interpolation between the two neighbouring real tick values.
@@ -601,7 +601,7 @@ namespace GarmeDor.xySystem {
                 {
                     // Zero pixel width means the click is on a tick itself, so its stored value is
                     // read directly; the indexer throws if e.X is not a key.
-                    if (_currentScaleX.Scale == AppDefs.SCALE.NORMAL || _currentScaleX.Scale == AppDefs.SCALE.REV)
+                    if (_currentScaleX.Scale == AppDefs.SCALE.SIMPLE_VALUE || _currentScaleX.Scale == AppDefs.SCALE.MEASUREMENT_UNIT)
                     {
                         clickedPoint.XAxisClickedAtBasedOnScale = _xAxisCoordinatesValueAndPixel[e.X];
                     }
@@ -631,7 +631,7 @@ namespace GarmeDor.xySystem {
             double valuesOne = _currentScaleY.LowerLimit;
             double valuesTwo = _valueToBeDrawnOnCoordinateForUpperLimitY;
             
-            if (_currentScaleY.Scale == AppDefs.SCALE.SQR)
+            if (_currentScaleY.Scale == AppDefs.SCALE.LOG_SCALE_10)
             {
                 bool secondKeyReached = false;
 
@@ -661,7 +661,7 @@ namespace GarmeDor.xySystem {
                     valuesTwo - valuesOne;
 
                 // SQUARE
-                if (_currentScaleY.Scale == AppDefs.SCALE.SQR)
+                if (_currentScaleY.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     differenceBetweenUpperAndLowerLimits =
                                      Math.Pow(10, valuesTwo) - Math.Pow(10, valuesOne);
@@ -674,7 +674,7 @@ namespace GarmeDor.xySystem {
                 int newXValue = this.Height - 15 - e.Y;
 
                 // SQUARE
-                if (_currentScaleY.Scale == AppDefs.SCALE.SQR)
+                if (_currentScaleY.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     // SQR measures both the segment height and the click offset from the lower
                     // neighbouring tick rather than from the plot bottom.
@@ -698,14 +698,14 @@ namespace GarmeDor.xySystem {
                     newValueBasedOnScale = 
                                 divident * (double)differenceBetweenUpperAndLowerLimits;
 
-                    if (_currentScaleY.Scale == AppDefs.SCALE.NORMAL || _currentScaleY.Scale == AppDefs.SCALE.REV)
+                    if (_currentScaleY.Scale == AppDefs.SCALE.SIMPLE_VALUE || _currentScaleY.Scale == AppDefs.SCALE.MEASUREMENT_UNIT)
                     {
                         clickedPoint.YAxisClickedAtBasedOnScale =
                             -1 * (differenceBetweenUpperAndLowerLimits
                                 - _valueToBeDrawnOnCoordinateForUpperLimitY
                                     - newValueBasedOnScale);
                     }
-                    else if (_currentScaleY.Scale == AppDefs.SCALE.SQR)
+                    else if (_currentScaleY.Scale == AppDefs.SCALE.LOG_SCALE_10)
                     {
                         clickedPoint.YAxisClickedAtBasedOnScale =
                             -1 * (differenceBetweenUpperAndLowerLimits
@@ -715,7 +715,7 @@ namespace GarmeDor.xySystem {
                 }
                 else
                 {
-                    if (_currentScaleY.Scale == AppDefs.SCALE.NORMAL || _currentScaleY.Scale == AppDefs.SCALE.REV)
+                    if (_currentScaleY.Scale == AppDefs.SCALE.SIMPLE_VALUE || _currentScaleY.Scale == AppDefs.SCALE.MEASUREMENT_UNIT)
                     {
                         clickedPoint.YAxisClickedAtBasedOnScale = _yAxisCoordinatesValueAndPixel[e.Y];
                     }

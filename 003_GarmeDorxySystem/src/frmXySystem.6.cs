@@ -8,16 +8,8 @@ using System.Windows.Forms;
 using static ApplicatiobObjectWrapper.AppDefs;           //For AppDefs
 using AppDefs = ApplicatiobObjectWrapper.AppDefs;
 using ApplicationObjectWrapper;                          //For using shared objects in xml
-using ApplicationPrimaryOperations.ApplicationXml;
-using ApplicationPrimaryOperations.ApplicationXml.QueryLanguage;    //For using xml wrapper :)
-using ApplicationPrimaryOperations.ApplicationInteropWithExternals;
 using GarmeDor.PrimaryProjects;
-using GarmeDor.PrimaryProjects.CalibrateUnitSpline;
-using GarmeDor.PrimaryProjects.RichTextBoxEx;
-using GarmeDor.PrimaryProjects.Mathematical;         //For using mathematical buisness objects like unit
-using GarmeDor.PrimaryProjects.Mathematical.CalculusHelper;         //For using curve fitting
 using System.Security.Policy;
-using GarmeDor.PrimaryProjects.UserControls;
 using GarmeDor.xySystem.UserControls;
 using System.Diagnostics;
 
@@ -77,13 +69,13 @@ namespace GarmeDor.xySystem
                 else
                 {
                     //...toggle visibility
-                    if (startMode == POINTS_CONTROLLER_START_CALL_LOCATION.MENU_POINT_MOVER_SHOW_HIDE)
+                    if (startMode == POINTS_CONTROLLER_START_CALL_LOCATION.CONTROLLER_BUTTON_ON_XYSYSTEMFORM)
                     {
                         _pointController.Visible = !_pointController.Visible;
 
                     }
                     //...or show when called from a button
-                    else if (startMode == POINTS_CONTROLLER_START_CALL_LOCATION.BUTTON_POINT_MOVER_SHOW_HIDE)
+                    else if (startMode == POINTS_CONTROLLER_START_CALL_LOCATION.MOUSEUP_METHOD_CONTROLLER_NEEDS_TO_BE_SEEN)
                     {
                         _pointController.Visible = true;
                     }
@@ -120,9 +112,9 @@ namespace GarmeDor.xySystem
                 {
                     POINT_MOVEMENT_MODE movementMode = (POINT_MOVEMENT_MODE)param1;
                     //Handle marking the region
-                    if (movementMode == POINT_MOVEMENT_MODE.MARK_REGION_TO_MOVE)
+                    if (movementMode == POINT_MOVEMENT_MODE.SELECT_POINTS)
                     {
-                        _alreadyChosenAction = ACTION_SPECIFIER.MOVE_CHOSEN_DATA_POINT;
+                        _alreadyChosenAction = ACTION_SPECIFIER.EDIT_POINTS;
                         this.btnSelectRegion_Click(null, null);
                         return;
                     }
@@ -131,14 +123,14 @@ namespace GarmeDor.xySystem
                     // YAxisClickedAt - yMagnitudeToMove.
                     int xMagnitudeMod = 0;
                     int yMagnitudeMod = 0;
-                    if (movementMode == POINT_MOVEMENT_MODE.UP_MODIFY_AXIS_Y) { xMagnitudeMod = 0; yMagnitudeMod = -1; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.DOWN_MODIFY_AXIS_Y) { xMagnitudeMod = 0; yMagnitudeMod = 1; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.RIGHT_MODIFY_AXIS_X) { xMagnitudeMod = -1; yMagnitudeMod = 0; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.LEFT_MODIFY_AXIS_X) { xMagnitudeMod = 1; yMagnitudeMod = 0; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.UP_RIGHT_MODIFY_AXIS_XY) { xMagnitudeMod = 1; yMagnitudeMod = -1; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.UP_LEFT_MODIFY_AXIS_XY) { xMagnitudeMod = -1; yMagnitudeMod = -1; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.DOWN_RIGHT_MODIFY_AXIS_XY) { xMagnitudeMod = 1; yMagnitudeMod = 1; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.DOWN_LEFT_MODIFY_AXIS_XY) { xMagnitudeMod = -1; yMagnitudeMod = 1; }
+                    if (movementMode == POINT_MOVEMENT_MODE.NORTH) { xMagnitudeMod = 0; yMagnitudeMod = -1; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.SOUTH) { xMagnitudeMod = 0; yMagnitudeMod = 1; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.EAST) { xMagnitudeMod = -1; yMagnitudeMod = 0; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.WEST) { xMagnitudeMod = 1; yMagnitudeMod = 0; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.NORTH_EAST) { xMagnitudeMod = 1; yMagnitudeMod = -1; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.NORTH_WEST) { xMagnitudeMod = -1; yMagnitudeMod = -1; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.SOUTH_EAST) { xMagnitudeMod = 1; yMagnitudeMod = 1; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.SOUTH_WEST) { xMagnitudeMod = -1; yMagnitudeMod = 1; }
                     //Calculate magnitude
                     int magnitudeOnAxisValue = Convert.ToInt32(param2);
 
@@ -212,7 +204,7 @@ namespace GarmeDor.xySystem
 
         private void btnPointsController_Click(object sender, EventArgs e)
         {
-            this.StartPointController(POINTS_CONTROLLER_START_CALL_LOCATION.MENU_POINT_MOVER_SHOW_HIDE);
+            this.StartPointController(POINTS_CONTROLLER_START_CALL_LOCATION.CONTROLLER_BUTTON_ON_XYSYSTEMFORM);
         }// End of method
 
 
@@ -592,7 +584,7 @@ namespace GarmeDor.xySystem
         {
             if (ctxDraggableControl.SourceControl is GarmeDor.PrimaryProjects.ucDraggableSimple)
             {
-                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.RECTANGLE_REGION);
+                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.REGION_RECTANGLE);
             }
         }//end of method
 
@@ -600,7 +592,7 @@ namespace GarmeDor.xySystem
         {
             if (ctxDraggableControl.SourceControl is GarmeDor.PrimaryProjects.ucDraggableSimple)
             {
-                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.ELLIPSE_REGION);
+                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.REGION_ELLIPSE);
             }
         }//end of method
 
@@ -608,7 +600,7 @@ namespace GarmeDor.xySystem
         {
             if (ctxDraggableControl.SourceControl is GarmeDor.PrimaryProjects.ucDraggableSimple)
             {
-                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.TRIANGLE_UP_SIDE);
+                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.REGION_TRIANGLE_UP);
             }
         }//end of method
 
@@ -616,7 +608,7 @@ namespace GarmeDor.xySystem
         {
             if (ctxDraggableControl.SourceControl is GarmeDor.PrimaryProjects.ucDraggableSimple)
             {
-                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.TRIANGLE_DOWN_SIDE);
+                ((ucDraggableSimple)ctxDraggableControl.SourceControl).ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO.REGION_TRIANGLE_DOWN);
             }
         }//end of method
 

@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GarmeDor.PrimaryProjects;
-using GarmeDor.PrimaryProjectsWrapper;
 using Xml = System.Xml;
 using ApplicatiobObjectWrapper;
 using ApplicationObjectWrapper;
-using GarmeDor.PrimaryProjectsOperations;
-using GarmeDor.PrimaryProjectsUserOperations;
 using System.IO;
 
 namespace GarmeDor.xySystem

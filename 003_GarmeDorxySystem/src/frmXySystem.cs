@@ -9,8 +9,6 @@ using GarmeDor.PrimaryProjects;
 using ApplicationGeneral;
 using ApplicationObjectWrapper;
 using ApplicatiobObjectWrapper;
-using ApplicatiobObjectOperations;
-using ApplicationPrimaryUserControls;
 
 namespace GarmeDor.xySystem
 {
@@ -183,7 +181,7 @@ namespace GarmeDor.xySystem
                     _simpleValue_Scale_Lower_LimitX = 0;
                     _simpleValue_Scale_Upper_LimitX = 1000;
                     _simpleValue_Scale_SplitX = 10;
-                    _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE;
+                    _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE;
 
                     _simpleValue_Scale_Lower_LimitY = 0;
                     _simpleValue_Scale_Upper_LimitY = 1000;
@@ -194,7 +192,7 @@ namespace GarmeDor.xySystem
                     _currentScaleY.LowerLimit = _simpleValue_Scale_Lower_LimitY;
                     _currentScaleY.UpperLimit = _simpleValue_Scale_Upper_LimitY;
                     _currentScaleY.Scale_Split_SimpleValue = _simpleValue_Scale_SplitY;
-                    _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE;
+                    _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE;
                 }
                 else
                 {
@@ -260,11 +258,11 @@ namespace GarmeDor.xySystem
                     // leaves Scale at the AppScale default.
                     if (_scale_Is_X.ToUpper().Equals("SIMPLE"))
                     {
-                        _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE;
+                        _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE;
                     }
                     else if (_scale_Is_X.ToUpper().Equals("LOG"))
                     {
-                        _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.LOG;
+                        _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.LOG_SCALE_10;
                         // A LOG scale replaces the simple limits with the actual log values. Note
                         // that the fallback here is 1..4, not the constructor default of 1..10000.
                         _currentScaleX.LowerLimit = _log_Scale_Actual_Min_Value_X;
@@ -286,7 +284,7 @@ namespace GarmeDor.xySystem
                     }
                     else if (_scale_Is_X.ToUpper().Equals("MEASUREMENT"))
                     {
-                        _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENT;
+                        _currentScaleX.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENT_UNIT;
                         // Only the lower limit is set for a measurement scale. The upper limit and
                         // step come from Pixel_Step_Measurement_Unit.
                         _currentScaleX.LowerLimit = _measurementUnitLowerLimitX;
@@ -347,11 +345,11 @@ namespace GarmeDor.xySystem
 
                     if (_scale_Is_Y.ToUpper().Equals("SIMPLE"))
                     {
-                        _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE;
+                        _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE;
                     }
                     else if (_scale_Is_Y.ToUpper().Equals("LOG"))
                     {
-                        _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.LOG;
+                        _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.LOG_SCALE_10;
                         _currentScaleY.LowerLimit = _log_Scale_Actual_Min_Value_Y;
                         _currentScaleY.UpperLimit = _log_Scale_Actual_Max_Value_Y;
                         if (_currentScaleY.LowerLimit >= _currentScaleY.UpperLimit)
@@ -371,7 +369,7 @@ namespace GarmeDor.xySystem
                     }
                     else if (_scale_Is_Y.ToUpper().Equals("MEASUREMENT"))
                     {
-                        _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENT;
+                        _currentScaleY.Scale = ApplicatiobObjectWrapper.AppDefs.SCALE.MEASUREMENT_UNIT;
                         _currentScaleY.LowerLimit = _measurementUnitLowerLimitY;
 
                         //We can't always discern the exact upper limit of a unit.
@@ -550,7 +548,7 @@ namespace GarmeDor.xySystem
                     _alreadyChosenAction = ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER.NONE;
                 }
 
-                if (specifiedAction == ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER.EXPORT_FILE)
+                if (specifiedAction == ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER.EXPORT_POINT)
                 {
                     if (_clickedPointsForm == null)
                     {
@@ -600,7 +598,7 @@ namespace GarmeDor.xySystem
                         }
                     }
                 }
-                else if (specifiedAction == ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER.REMOVE_ALL_SELECTED_POINTS)
+                else if (specifiedAction == ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER.REMOVE_POINTS)
                 {
                     lock (_lockClickedPointsForPaint)
                     {
@@ -644,11 +642,11 @@ namespace GarmeDor.xySystem
 
                     this.Invalidate();
                 }
-                else if (specifiedAction == ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER.QUEUE_FORM)
+                else if (specifiedAction == ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER.EDIT_POINTS)
                 {
                     // Every controller mark is cleared under the lock, then only the selected
                     // originals are marked.
-                    StartPointController(ApplicatiobObjectWrapper.AppDefs.POINTS_CONTROLLER_START_CALL_LOCATION.VIA_FORM_MOUSE_UP);
+                    StartPointController(ApplicatiobObjectWrapper.AppDefs.POINTS_CONTROLLER_START_CALL_LOCATION.MOUSEUP_METHOD_CONTROLLER_NEEDS_TO_BE_SEEN);
 
                     lock (_lockClickedPointsForPaint)
                     {

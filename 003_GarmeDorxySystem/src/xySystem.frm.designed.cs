@@ -1,4 +1,3 @@
-using GarmeDor.BasicObject.Coordinate;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -129,6 +128,7 @@ namespace GarmeDor.xySystem
 
 
         private bool _draggableControlsOn;
+        private GarmeDor.PrimaryProjects.AppPrimaryDefs.CHANGE_REGION_TO _shapeOfDraggableControl;
         private bool _gridOn;
 
 
@@ -141,7 +141,7 @@ namespace GarmeDor.xySystem
 
 
 
-        private GarmeDor.ApplicationGeneral.AppGuiFunction gui;
+        private GarmeDor.xySystem.AppGuiFunction gui;
 
         private frmPointController _pointController;
         /// <summary>Information about the point controller window</summary>
@@ -180,6 +180,11 @@ namespace GarmeDor.xySystem
         /// </summary>
         private bool _selectingRegion;
         private bool _selectedRegion;
+        /// <summary>
+        /// An action chosen before the region is selected (the point controller's "mark region");
+        /// NONE asks the user when the selection ends.
+        /// </summary>
+        private ApplicatiobObjectWrapper.AppDefs.ACTION_SPECIFIER _alreadyChosenAction;
 
         private int _startRegionX;
         private int _startRegionY;
@@ -213,8 +218,8 @@ namespace GarmeDor.xySystem
         private frmChooseScale _chooseScaleFormX;
         private frmChooseScale _chooseScaleFormY;
 
-        private GarmeDor.ApplicationObjectWrapper.AppScale _currentScaleX;
-        private GarmeDor.ApplicationObjectWrapper.AppScale _currentScaleY;
+        private ApplicationObjectWrapper.AppScale _currentScaleX;
+        private ApplicationObjectWrapper.AppScale _currentScaleY;
 
 
         private GarmeDor.xySystem.frmSettings _settingsWindow;
@@ -224,7 +229,7 @@ namespace GarmeDor.xySystem
 
 
 
-        private List<GarmeDor.ApplicationObjectWrapper.AppClickedPoint> _clickedPoints;
+        private List<ApplicationObjectWrapper.AppClickedPoint> _clickedPoints;
 
 
         /// <summary>

@@ -3,11 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using GarmeDor.PrimaryProjects.AppPrimaryUserControls;
-using GarmeDor.PrimaryProjects.AppPrimaryDefs;
-using GarmeDor.xySystem.AppGeneral;
-using GarmeDor.PrimaryProjects.AppGeneral;
-using GarmeDor.PrimaryProjects.AppPrimaryGeneral;
+using static GarmeDor.PrimaryProjects.AppPrimaryDefs;
 
 
 namespace GarmeDor.xySystem.UserControls
@@ -15,13 +11,14 @@ namespace GarmeDor.xySystem.UserControls
     public partial class ucDraggableLine : UserControl
         {
         private System.ComponentModel.IContainer components;
+        private CHANGE_REGION_TO _changeRegionTo;
 
         #region Constructor
         public ucDraggableLine()
             {
             InitializeComponent();
             // Only the choice is stored here; no Region is built until ChangeRegionTo is called.
-            _changeRegionTo = CHANGE_REGION_TO.RECTANGLE;
+            _changeRegionTo = CHANGE_REGION_TO.REGION_RECTANGLE;
             }
 
         /// <summary>
@@ -34,8 +31,8 @@ namespace GarmeDor.xySystem.UserControls
 
             if (!(_changeRegionTo.Equals(CHANGE_REGION_TO.NONE)))
                {
-               // For -> CHANGE_REGION_TO.SQUARE 
-               if (changeRegionTo == CHANGE_REGION_TO.SQUARE)
+               // For -> CHANGE_REGION_TO.REGION_ELLIPSE 
+               if (changeRegionTo == CHANGE_REGION_TO.REGION_ELLIPSE)
                    {
                    GraphicsPath graphicsPath = new GraphicsPath();
                    // This gives the ellipse inscribed in the bounds, e.g. an oval 50 wide and 20
@@ -45,8 +42,8 @@ namespace GarmeDor.xySystem.UserControls
                    Region = squareRegion;
                    return;
                    }
-               // For -> CHANGE_REGION_TO.RECTANGLE 
-               else if (changeRegionTo == CHANGE_REGION_TO.RECTANGLE)
+               // For -> CHANGE_REGION_TO.REGION_RECTANGLE 
+               else if (changeRegionTo == CHANGE_REGION_TO.REGION_RECTANGLE)
                    {
                    GraphicsPath graphicsPath = new GraphicsPath();
                    graphicsPath.AddRectangle(new Rectangle(0, 0, Width, Height));
@@ -56,8 +53,8 @@ namespace GarmeDor.xySystem.UserControls
                    Region = lineRegion;
                    return;
                    }
-               // For -> CHANGE_REGION_TO.TRIANGLE_1 
-               else if (changeRegionTo == CHANGE_REGION_TO.TRIANGLE_1)
+               // For -> CHANGE_REGION_TO.REGION_TRIANGLE_UP 
+               else if (changeRegionTo == CHANGE_REGION_TO.REGION_TRIANGLE_UP)
                    {
                    GraphicsPath graphicsPath = new GraphicsPath();
                    // Apex at top centre; Width / 2 is integer division, so a width of 51 puts it
@@ -71,8 +68,8 @@ namespace GarmeDor.xySystem.UserControls
                    Region = lineRegion;
                    return;
                    }
-               // For -> CHANGE_REGION_TO.TRIANGLE_2 
-               else if (changeRegionTo == CHANGE_REGION_TO.TRIANGLE_2)
+               // For -> CHANGE_REGION_TO.REGION_TRIANGLE_DOWN 
+               else if (changeRegionTo == CHANGE_REGION_TO.REGION_TRIANGLE_DOWN)
                    {
                    GraphicsPath graphicsPath = new GraphicsPath();
                    // Flat edge along the top, apex at bottom centre.

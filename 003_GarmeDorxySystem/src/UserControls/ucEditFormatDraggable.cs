@@ -11,6 +11,7 @@ namespace GarmeDor.xySystem.UserControls
         private string _parameterName;
         private string _renderMode;
         private bool _isOneLine;
+        private INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO _initializeMode;
 
         /// <summary>
         /// Disposes the designer container only when called from Dispose(); the base class always
@@ -104,14 +105,14 @@ namespace GarmeDor.xySystem.UserControls
             // fields as they were before the call, which after the constructor means empty
             // strings, so the labels are then set to empty text rather than to the "[]"
             // placeholders.
-            if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SECTION_REPEATER_START_REPEATER_SECTION)
+            if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.START_REPEATER_SECTION)
             {
                 // For the repeater start and end markers the same constant serves as both name and
                 // render text, so both labels show the same string.
                 _parameterName = PARAMETER_START_REPEATER_SECTION;
                 _renderMode = PARAMETER_START_REPEATER_SECTION;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SECTION_REPEATER_END_REPEATER_SECTION)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.END_REPEATER_SECTION)
             {
                 _parameterName = PARAMETER_END_REPEATER_SECTION;
                 _renderMode = PARAMETER_END_REPEATER_SECTION;
@@ -119,62 +120,62 @@ namespace GarmeDor.xySystem.UserControls
             #endregion
 
             #region PARAMETERS
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORDX)
             {
                 _parameterName = PARAMETER_COORD_X;
                 _renderMode = PARAMETER_COORD_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORDY)
             {
                 _parameterName = PARAMETER_COORD_Y;
                 _renderMode = PARAMETER_COORD_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_VALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.VALX)
             {
                 _parameterName = PARAMETER_COORD_VALX;
                 _renderMode = PARAMETER_COORD_VALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_VALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.VALY)
             {
                 _parameterName = PARAMETER_COORD_VALY;
                 _renderMode = PARAMETER_COORD_VALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_LOGX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.LOGX)
             {
                 _parameterName = PARAMETER_FUNC_LOGX;
                 _renderMode = PARAMETER_FUNC_LOGX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_LOGY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.LOGY)
             {
                 _parameterName = PARAMETER_FUNC_LOGY;
                 _renderMode = PARAMETER_FUNC_LOGY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_LOGVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.LOGVALX)
             {
                 _parameterName = PARAMETER_FUNC_LOGVALX;
                 _renderMode = PARAMETER_FUNC_LOGVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_LOGVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.LOGVALY)
             {
                 _parameterName = PARAMETER_FUNC_LOGVALY;
                 _renderMode = PARAMETER_FUNC_LOGVALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_WIDTH)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.WIDTH)
             {
                 _parameterName = PARAMETER_SIZE_WIDTH;
                 _renderMode = PARAMETER_SIZE_WIDTH_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_HEIGHT)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.HEIGHT)
             {
                 _parameterName = PARAMETER_SIZE_HEIGHT;
                 _renderMode = PARAMETER_SIZE_HEIGHT_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_CWIDTH)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CWIDTH)
             {
                 _parameterName = PARAMETER_SIZE_CWIDTH;
                 _renderMode = PARAMETER_SIZE_CWIDTH_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_CHEIGHT)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CHEIGHT)
             {
                 _parameterName = PARAMETER_SIZE_CHEIGHT;
                 _renderMode = PARAMETER_SIZE_CHEIGHT_RENDER_MODE;
@@ -182,62 +183,62 @@ namespace GarmeDor.xySystem.UserControls
             #endregion
 
             #region EXPR_PARAMETERS
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_EX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ECOORDX)
             {
                 _parameterName = PARAMETER_COORD_EX;
                 _renderMode = PARAMETER_COORD_EX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_EY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ECOORDY)
             {
                 _parameterName = PARAMETER_COORD_EY;
                 _renderMode = PARAMETER_COORD_EY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_EVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.EVALX)
             {
                 _parameterName = PARAMETER_COORD_EVALX;
                 _renderMode = PARAMETER_COORD_EVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_EVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.EVALY)
             {
                 _parameterName = PARAMETER_COORD_EVALY;
                 _renderMode = PARAMETER_COORD_EVALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_ELOGX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ELOGX)
             {
                 _parameterName = PARAMETER_FUNC_ELOGX;
                 _renderMode = PARAMETER_FUNC_ELOGX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_ELOGY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ELOGY)
             {
                 _parameterName = PARAMETER_FUNC_ELOGY;
                 _renderMode = PARAMETER_FUNC_ELOGY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_ELOGVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ELOGVALX)
             {
                 _parameterName = PARAMETER_FUNC_ELOGVALX;
                 _renderMode = PARAMETER_FUNC_ELOGVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_ELOGVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ELOGVALY)
             {
                 _parameterName = PARAMETER_FUNC_ELOGVALY;
                 _renderMode = PARAMETER_FUNC_ELOGVALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_EWIDTH)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.EWIDTH)
             {
                 _parameterName = PARAMETER_SIZE_EWIDTH;
                 _renderMode = PARAMETER_SIZE_EWIDTH_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_EHEIGHT)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.EHEIGHT)
             {
                 _parameterName = PARAMETER_SIZE_EHEIGHT;
                 _renderMode = PARAMETER_SIZE_EHEIGHT_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_ECWIDTH)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ECWIDTH)
             {
                 _parameterName = PARAMETER_SIZE_ECWIDTH;
                 _renderMode = PARAMETER_SIZE_ECWIDTH_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SIZE_ECHEIGHT)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.ECHEIGHT)
             {
                 _parameterName = PARAMETER_SIZE_ECHEIGHT;
                 _renderMode = PARAMETER_SIZE_ECHEIGHT_RENDER_MODE;
@@ -245,122 +246,122 @@ namespace GarmeDor.xySystem.UserControls
             #endregion
 
             #region 2EXPR_PARAMETERS
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_2VALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N2VALX)
             {
                 _parameterName = PARAMETER_COORD_2VALX;
                 _renderMode = PARAMETER_COORD_2VALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_2VALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N2VALY)
             {
                 _parameterName = PARAMETER_COORD_2VALY;
                 _renderMode = PARAMETER_COORD_2VALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_2LOGX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N2LOGX)
             {
                 _parameterName = PARAMETER_FUNC_2LOGX;
                 _renderMode = PARAMETER_FUNC_2LOGX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_2LOGY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N2LOGY)
             {
                 _parameterName = PARAMETER_FUNC_2LOGY;
                 _renderMode = PARAMETER_FUNC_2LOGY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_2LOGVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N2LOGVALX)
             {
                 _parameterName = PARAMETER_FUNC_2LOGVALX;
                 _renderMode = PARAMETER_FUNC_2LOGVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_2LOGVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N2LOGVALY)
             {
                 _parameterName = PARAMETER_FUNC_2LOGVALY;
                 _renderMode = PARAMETER_FUNC_2LOGVALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_3VALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N3VALX)
             {
                 _parameterName = PARAMETER_COORD_3VALX;
                 _renderMode = PARAMETER_COORD_3VALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_3VALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N3VALY)
             {
                 _parameterName = PARAMETER_COORD_3VALY;
                 _renderMode = PARAMETER_COORD_3VALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_3LOGX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N3LOGX)
             {
                 _parameterName = PARAMETER_FUNC_3LOGX;
                 _renderMode = PARAMETER_FUNC_3LOGX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_3LOGY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N3LOGY)
             {
                 _parameterName = PARAMETER_FUNC_3LOGY;
                 _renderMode = PARAMETER_FUNC_3LOGY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_3LOGVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N3LOGVALX)
             {
                 _parameterName = PARAMETER_FUNC_3LOGVALX;
                 _renderMode = PARAMETER_FUNC_3LOGVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_3LOGVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N3LOGVALY)
             {
                 _parameterName = PARAMETER_FUNC_3LOGVALY;
                 _renderMode = PARAMETER_FUNC_3LOGVALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_4VALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N4VALX)
             {
                 _parameterName = PARAMETER_COORD_4VALX;
                 _renderMode = PARAMETER_COORD_4VALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_4VALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N4VALY)
             {
                 _parameterName = PARAMETER_COORD_4VALY;
                 _renderMode = PARAMETER_COORD_4VALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_4LOGX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N4LOGX)
             {
                 _parameterName = PARAMETER_FUNC_4LOGX;
                 _renderMode = PARAMETER_FUNC_4LOGX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_4LOGY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N4LOGY)
             {
                 _parameterName = PARAMETER_FUNC_4LOGY;
                 _renderMode = PARAMETER_FUNC_4LOGY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_4LOGVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N4LOGVALX)
             {
                 _parameterName = PARAMETER_FUNC_4LOGVALX;
                 _renderMode = PARAMETER_FUNC_4LOGVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_4LOGVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N4LOGVALY)
             {
                 _parameterName = PARAMETER_FUNC_4LOGVALY;
                 _renderMode = PARAMETER_FUNC_4LOGVALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_5VALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N5VALX)
             {
                 _parameterName = PARAMETER_COORD_5VALX;
                 _renderMode = PARAMETER_COORD_5VALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.COORD_5VALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N5VALY)
             {
                 _parameterName = PARAMETER_COORD_5VALY;
                 _renderMode = PARAMETER_COORD_5VALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_5LOGX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N5LOGX)
             {
                 _parameterName = PARAMETER_FUNC_5LOGX;
                 _renderMode = PARAMETER_FUNC_5LOGX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_5LOGY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N5LOGY)
             {
                 _parameterName = PARAMETER_FUNC_5LOGY;
                 _renderMode = PARAMETER_FUNC_5LOGY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_5LOGVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N5LOGVALX)
             {
                 _parameterName = PARAMETER_FUNC_5LOGVALX;
                 _renderMode = PARAMETER_FUNC_5LOGVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.FUNC_5LOGVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.N5LOGVALY)
             {
                 _parameterName = PARAMETER_FUNC_5LOGVALY;
                 _renderMode = PARAMETER_FUNC_5LOGVALY_RENDER_MODE;
@@ -368,7 +369,7 @@ namespace GarmeDor.xySystem.UserControls
             #endregion
 
             #region MEASUREMENT_UNIT_PARAMETERS
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_SHORT_NAME_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_SHORT_NAME_X)
             {
                 // The short and long X unit names reuse the name constant as render text, while
                 // their Y counterparts have separate render-mode constants; keep this pairing as
@@ -376,57 +377,57 @@ namespace GarmeDor.xySystem.UserControls
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_SCALE_SHORT_NAME_X;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_SCALE_SHORT_NAME_X;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_LONG_NAME_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_LONG_NAME_X)
             {
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_SCALE_LONG_NAME_X;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_SCALE_LONG_NAME_X;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_PIXELS_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_PIXELS_X)
             {
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_SCALE_PIXELS_X;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_SCALE_PIXELS_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_LENGTH_IN_UNITS_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_LENGTH_IN_UNITS_X)
             {
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_LENGTH_IN_UNITS_X;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_LENGTH_IN_UNITS_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_SHORT_NAME_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_SHORT_NAME_Y)
             {
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_SCALE_SHORT_NAME_Y;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_SCALE_SHORT_NAME_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_LONG_NAME_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_LONG_NAME_Y)
             {
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_SCALE_LONG_NAME_Y;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_SCALE_LONG_NAME_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_PIXELS_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_PIXELS_Y)
             {
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_SCALE_PIXELS_Y;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_SCALE_PIXELS_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_UNIT_LENGTH_IN_UNITS_Y)
             {
                 _parameterName = PARAMETER_MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y;
                 _renderMode = PARAMETER_MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_CUSTOM_UNIT_PIXELS_X)
             {
                 _parameterName = PARAMETER_CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_X;
                 _renderMode = PARAMETER_CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_CUSTOM_UNIT_LENGTH_IN_UNITS_X)
             {
                 _parameterName = PARAMETER_CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_X;
                 _renderMode = PARAMETER_CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_CUSTOM_UNIT_PIXELS_Y)
             {
                 _parameterName = PARAMETER_CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_Y;
                 _renderMode = PARAMETER_CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MEASUREMENT_UNIT_SCALE_CUSTOM_UNIT_LENGTH_IN_UNITS_Y)
             {
                 _parameterName = PARAMETER_CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y;
                 _renderMode = PARAMETER_CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y_RENDER_MODE;
@@ -434,43 +435,43 @@ namespace GarmeDor.xySystem.UserControls
             #endregion
 
             #region SCALE_MIN_MAX_VALUES_PARAMETERS
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_MIN_VALUE_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MIN_VALUE_X)
             {
                 _parameterName = PARAMETER_SCALE_MIN_VALUE_X;
                 _renderMode = PARAMETER_SCALE_MIN_VALUE_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_MAX_VALUE_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MAX_VALUE_X)
             {
                 _parameterName = PARAMETER_SCALE_MAX_VALUE_X;
                 _renderMode = PARAMETER_SCALE_MAX_VALUE_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_MIN_VALUE_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MIN_VALUE_Y)
             {
                 _parameterName = PARAMETER_SCALE_MIN_VALUE_Y;
                 _renderMode = PARAMETER_SCALE_MIN_VALUE_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_MAX_VALUE_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.MAX_VALUE_Y)
             {
                 _parameterName = PARAMETER_SCALE_MAX_VALUE_Y;
                 _renderMode = PARAMETER_SCALE_MAX_VALUE_Y_RENDER_MODE;
             }
             // custom scale min max values
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_CUSTOM_MIN_VALUE_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MIN_VALUE_X)
             {
                 _parameterName = PARAMETER_SCALE_CUSTOM_MIN_VALUE_X;
                 _renderMode = PARAMETER_SCALE_CUSTOM_MIN_VALUE_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_CUSTOM_MAX_VALUE_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MAX_VALUE_X)
             {
                 _parameterName = PARAMETER_SCALE_CUSTOM_MAX_VALUE_X;
                 _renderMode = PARAMETER_SCALE_CUSTOM_MAX_VALUE_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_CUSTOM_MIN_VALUE_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MIN_VALUE_Y)
             {
                 _parameterName = PARAMETER_SCALE_CUSTOM_MIN_VALUE_Y;
                 _renderMode = PARAMETER_SCALE_CUSTOM_MIN_VALUE_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.SCALE_CUSTOM_MAX_VALUE_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_MAX_VALUE_Y)
             {
                 _parameterName = PARAMETER_SCALE_CUSTOM_MAX_VALUE_Y;
                 _renderMode = PARAMETER_SCALE_CUSTOM_MAX_VALUE_Y_RENDER_MODE;
@@ -478,12 +479,12 @@ namespace GarmeDor.xySystem.UserControls
             #endregion
 
             #region DISPLAY_FORMAT_MIN_MAX_VALUES_PARAMETERS
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DISPLAY_FORMAT_FOR_LOG_SCALE)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DISPLAYFORMAT_FORLOGSCALE)
             {
                 _parameterName = PARAMETER_DISPLAY_FORMAT_FOR_LOG_SCALE;
                 _renderMode = PARAMETER_DISPLAY_FORMAT_FOR_LOG_SCALE_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DISPLAY_FORMAT_FOR_SIMPLE_SCALE)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.DISPLAYFORMAT_FORSIMPLESCALE)
             {
                 _parameterName = PARAMETER_DISPLAY_FORMAT_FOR_SIMPLE_SCALE;
                 _renderMode = PARAMETER_DISPLAY_FORMAT_FOR_SIMPLE_SCALE_RENDER_MODE;
@@ -491,62 +492,62 @@ namespace GarmeDor.xySystem.UserControls
             #endregion
 
             #region CUSTOM_PARAMETERS
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_COORD_X)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMCOORDX)
             {
                 _parameterName = PARAMETER_CUSTOM_COORD_X;
                 _renderMode = PARAMETER_CUSTOM_COORD_X_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_COORD_Y)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMCOORDY)
             {
                 _parameterName = PARAMETER_CUSTOM_COORD_Y;
                 _renderMode = PARAMETER_CUSTOM_COORD_Y_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_COORD_VALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMVALX)
             {
                 _parameterName = PARAMETER_CUSTOM_COORD_VALX;
                 _renderMode = PARAMETER_CUSTOM_COORD_VALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_COORD_VALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMVALY)
             {
                 _parameterName = PARAMETER_CUSTOM_COORD_VALY;
                 _renderMode = PARAMETER_CUSTOM_COORD_VALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_FUNC_LOGX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMLOGX)
             {
                 _parameterName = PARAMETER_CUSTOM_FUNC_LOGX;
                 _renderMode = PARAMETER_CUSTOM_FUNC_LOGX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_FUNC_LOGY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMLOGY)
             {
                 _parameterName = PARAMETER_CUSTOM_FUNC_LOGY;
                 _renderMode = PARAMETER_CUSTOM_FUNC_LOGY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_FUNC_LOGVALX)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMLOGVALX)
             {
                 _parameterName = PARAMETER_CUSTOM_FUNC_LOGVALX;
                 _renderMode = PARAMETER_CUSTOM_FUNC_LOGVALX_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_FUNC_LOGVALY)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMLOGVALY)
             {
                 _parameterName = PARAMETER_CUSTOM_FUNC_LOGVALY;
                 _renderMode = PARAMETER_CUSTOM_FUNC_LOGVALY_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_SIZE_WIDTH)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMWIDTH)
             {
                 _parameterName = PARAMETER_CUSTOM_SIZE_WIDTH;
                 _renderMode = PARAMETER_CUSTOM_SIZE_WIDTH_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_SIZE_HEIGHT)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMHEIGHT)
             {
                 _parameterName = PARAMETER_CUSTOM_SIZE_HEIGHT;
                 _renderMode = PARAMETER_CUSTOM_SIZE_HEIGHT_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_SIZE_CWIDTH)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMCWIDTH)
             {
                 _parameterName = PARAMETER_CUSTOM_SIZE_CWIDTH;
                 _renderMode = PARAMETER_CUSTOM_SIZE_CWIDTH_RENDER_MODE;
             }
-            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOM_SIZE_CHEIGHT)
+            else if (initializeMode == INITIALIZE_PARAMETER_FOR_DRAGGABLE_CONTAINER_TO.CUSTOMCHEIGHT)
             {
                 _parameterName = PARAMETER_CUSTOM_SIZE_CHEIGHT;
                 _renderMode = PARAMETER_CUSTOM_SIZE_CHEIGHT_RENDER_MODE;
