@@ -83,6 +83,32 @@ namespace xySystem.Tests
             return shown;
         }
 
+        /// <summary>
+        /// For Answering: types the path into a file dialog and presses its Save/Open button.
+        /// </summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return delegate (Form form)
+            {
+                List<Control> controls = Descendants(form).ToList();
+                ComboBox fileName = controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+                fileName.Text = path;
+                controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+        }
+
+        private static IEnumerable<Control> Descendants(Control control)
+        {
+            foreach (Control child in control.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                {
+                    yield return grandChild;
+                }
+            }
+        }
+
         private static IEnumerable<string> Texts(Control control)
         {
             yield return control.Text;

@@ -4446,12 +4446,13 @@ namespace GarmeDor.xySystem
                                 int xValue = Convert.ToInt32(xS);
                                 int yValue = Convert.ToInt32(yS);
                                 AppClickedPoint newPoint = new AppClickedPoint();
-                                newPoint.XAxisClickedAt = xValue - 50;
-                                // This inverts the export mapping, so it depends on the current
-                                // form Height. If the window was resized between export and
-                                // import, every imported point shifts vertically by the difference
-                                // in height.
-                                newPoint.YAxisClickedAt = Height - 15 - yValue;
+                                // The file holds form pixels, as a click does; AddNewClickedPoint
+                                // inverts the export mapping, so it depends on the current form
+                                // Height. If the window was resized between export and import,
+                                // every imported point shifts vertically by the difference in
+                                // height.
+                                newPoint.XAxisClickedAt = xValue;
+                                newPoint.YAxisClickedAt = yValue;
                                 toBeAdded.Add(newPoint);
                             }
                             catch (Exception ex)
