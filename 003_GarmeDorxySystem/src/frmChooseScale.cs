@@ -598,6 +598,11 @@ namespace GarmeDor.xySystem
                 _xySystem.Log_Scale_Actual_Max_Value_Y = _scale.UpperLimit;
             }
 
+            // The axis is drawn with the new scale first, so the points' values are recomputed
+            // against its new ticks.
+            this._xySystem.Refresh();
+            this._xySystem.CalculateClickedPointsXAndYAxisBasedOnScale();
+            this._xySystem.Invalidate();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
