@@ -52,22 +52,27 @@ namespace xySystem.Tests
             timer.Interval = 100;
             timer.Tick += delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                List<Form> dialogs = Application.OpenForms.Cast<Form>().Where(f => !before.Contains(f) && f.Visible && f.Modal).ToList();
+                List<Form> messageBoxes = dialogs.Where(f => f.GetType().Name.Contains("MessageBox")).ToList();
+                foreach (Form form in messageBoxes)
                 {
-                    if (before.Contains(form) || !form.Visible || !form.Modal)
-                    {
-                        continue;
-                    }
-                    if (form.GetType().Name.Contains("MessageBox"))
-                    {
-                        shown.Add(string.Join(" ", Texts(form)));
-                    }
-                    else if (fill != null)
+                    shown.Add(string.Join(" ", Texts(form)));
+                    form.DialogResult = answer;
+                }
+                if (messageBoxes.Count > 0)
+                {
+                    return;
+                }
+                foreach (Form form in dialogs)
+                {
+                    if (fill != null)
                     {
                         fill(form);
-                        continue;
                     }
-                    form.DialogResult = answer;
+                    else
+                    {
+                        form.DialogResult = answer;
+                    }
                 }
             };
             timer.Start();
@@ -144,6 +149,7 @@ namespace xySystem.Tests
 
         protected ProgramTest()
         {
+            Ui.CloseAll();
             MainForm = new frmMain();
             if (!MainForm.InitializeForm(WorkingFolder))
             {

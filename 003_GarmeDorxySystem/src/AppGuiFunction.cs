@@ -592,6 +592,9 @@ namespace GarmeDor.xySystem
 				//The set min and max value on the x-axis.
 				tmpText = ProcessCustomParameter(tmpText, ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MIN_VALUE_X, clickedPoint, xySystemObjects);
 				tmpText = ProcessCustomParameter(tmpText, ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MAX_VALUE_X, clickedPoint, xySystemObjects);
+				//The set min and max value on the y-axis.
+				tmpText = ProcessCustomParameter(tmpText, ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MIN_VALUE_Y, clickedPoint, xySystemObjects);
+				tmpText = ProcessCustomParameter(tmpText, ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MAX_VALUE_Y, clickedPoint, xySystemObjects);
 
 				//Check to see if any Custom Parameters are left in string.
 				repeat = false;
@@ -904,6 +907,10 @@ namespace GarmeDor.xySystem
 				tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_SIZE_HEIGHT, xySystemObjects.WindowSize.Height.ToString());
 				tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_SIZE_CWIDTH, xySystemObjects.ContainerSize.Width.ToString());
 				tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_SIZE_CHEIGHT, xySystemObjects.ContainerSize.Height.ToString());
+				tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_SIZE_EWIDTH, string.Format("{0:E}", xySystemObjects.WindowSize.Width));
+				tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_SIZE_EHEIGHT, string.Format("{0:E}", xySystemObjects.WindowSize.Height));
+				tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_SIZE_ECWIDTH, string.Format("{0:E}", xySystemObjects.ContainerSize.Width));
+				tmpText = tmpText.Replace(ApplicatiobObjectWrapper.PARAMETER_SIZE_ECHEIGHT, string.Format("{0:E}", xySystemObjects.ContainerSize.Height));
 
 				// These plain forms use the scale's lower limit for the minimum but the drawn
 				// upper-limit value for the maximum, the same sources as the braced forms.

@@ -825,6 +825,7 @@ namespace GarmeDor.xySystem
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Export Clicked Points";
             this.TopMost = true;
+            this.KeyPreview = true;
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(frmClickedPoints_KeyUp);
             this.pnlMain.ResumeLayout(false);
             this.pnlMiddle.ResumeLayout(false);
