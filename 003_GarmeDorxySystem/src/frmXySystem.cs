@@ -3422,8 +3422,8 @@ namespace GarmeDor.xySystem
                     int yMagnitudeMod = 0;
                     if (movementMode == POINT_MOVEMENT_MODE.NORTH) { xMagnitudeMod = 0; yMagnitudeMod = -1; }
                     else if (movementMode == POINT_MOVEMENT_MODE.SOUTH) { xMagnitudeMod = 0; yMagnitudeMod = 1; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.EAST) { xMagnitudeMod = -1; yMagnitudeMod = 0; }
-                    else if (movementMode == POINT_MOVEMENT_MODE.WEST) { xMagnitudeMod = 1; yMagnitudeMod = 0; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.EAST) { xMagnitudeMod = 1; yMagnitudeMod = 0; }
+                    else if (movementMode == POINT_MOVEMENT_MODE.WEST) { xMagnitudeMod = -1; yMagnitudeMod = 0; }
                     else if (movementMode == POINT_MOVEMENT_MODE.NORTH_EAST) { xMagnitudeMod = 1; yMagnitudeMod = -1; }
                     else if (movementMode == POINT_MOVEMENT_MODE.NORTH_WEST) { xMagnitudeMod = -1; yMagnitudeMod = -1; }
                     else if (movementMode == POINT_MOVEMENT_MODE.SOUTH_EAST) { xMagnitudeMod = 1; yMagnitudeMod = 1; }
@@ -3431,7 +3431,7 @@ namespace GarmeDor.xySystem
                     //Calculate magnitude
                     int magnitudeOnAxisValue = Convert.ToInt32(param2);
 
-                    // Example: a step of 5 with LEFT_MODIFY_AXIS_X gives xMagnitudeToMove = 5 and
+                    // Example: a step of 5 with WEST gives xMagnitudeToMove = -5 and
                     // yMagnitudeToMove = 0.
                     int xMagnitudeToMove = magnitudeOnAxisValue * xMagnitudeMod;
                     int yMagnitudeToMove = magnitudeOnAxisValue * yMagnitudeMod;
