@@ -442,7 +442,7 @@ namespace GarmeDor.xySystem
             _scale.ShortScaleName = _shortScaleName;
             _scale.ScaleName = _scaleName;
 
-            // BLANK is what remains if no radio button is checked. The three radio buttons share
+            // NONE is what remains if no radio button is checked. The three radio buttons share
             // one group box, so in normal use exactly one of them is checked.
             _scale.Scale = AppDefs.SCALE.NONE;
             if (this.rdoScaleSimpleValue.Checked)

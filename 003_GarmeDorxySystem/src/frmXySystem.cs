@@ -819,8 +819,8 @@ namespace GarmeDor.xySystem
 	                    e.Graphics.DrawString(_currentScaleX.ShortScaleName, _usedFont, _usedBrush, new PointF(this.Width - 50, this.Height - 40));
 	                }
 	                
-					// LIMITED and TYPED share one axis renderer; any other scale kind besides
-					// MEASUREMENTS draws no X axis ticks.
+					// The simple and log scales share one axis renderer; any other scale kind besides
+					// the measurement unit draws no X axis ticks.
 					if (_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE
 						||
 						_currentScaleX.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.LOG_SCALE_10)
@@ -842,7 +842,7 @@ namespace GarmeDor.xySystem
 	                    e.Graphics.DrawString(_currentScaleY.ShortScaleName, _usedFont, _usedBrush, new PointF(35, 10));
 	                }
 
-					// Same rule as the X axis: LIMITED and TYPED share one renderer, MEASUREMENTS
+					// Same rule as the X axis: the simple and log scales share one renderer, the measurement unit
 					// has its own.
 					if (_currentScaleY.Scale == ApplicatiobObjectWrapper.AppDefs.SCALE.SIMPLE_VALUE
 					    ||
@@ -2825,7 +2825,7 @@ namespace GarmeDor.xySystem
             double valuesOne = _currentScaleX.LowerLimit;
             double valuesTwo = _valueToBeDrawnOnCoordinateForUpperLimitX;
 
-            // SQR scale: instead of the whole axis, interpolate between the two neighbouring tick
+            // Log scale: instead of the whole axis, interpolate between the two neighbouring tick
             // pixels in _xAxisCoordinatesValueAndPixel whose stored values are exponents of ten.
             if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
             {
@@ -2857,7 +2857,7 @@ namespace GarmeDor.xySystem
                 double differenceBetweenUpperAndLowerLimits =
                     valuesTwo - valuesOne;
 
-                // SQUARE
+                // LOG SCALE
                 if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     // Stored tick values are base-10 exponents, so the span is taken between the
@@ -2871,7 +2871,7 @@ namespace GarmeDor.xySystem
 
                 if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
-                    // On SQR keyTwo becomes the pixel width of the local segment and newXValue the
+                    // On the log scale keyTwo becomes the pixel width of the local segment and newXValue the
                     // offset inside it, so the ratio is local to that segment.
                     keyTwo = keyTwo - keyOne;
                 }
@@ -2911,7 +2911,7 @@ namespace GarmeDor.xySystem
                     }
                     else if (_currentScaleX.Scale == AppDefs.SCALE.LOG_SCALE_10)
                     {
-                        // For SQR the result is 10^valuesTwo minus the span plus the offset, i.e.
+                        // For the log scale the result is 10^valuesTwo minus the span plus the offset, i.e.
                         // linear interpolation between the two neighbouring real tick values.
                         clickedPoint.XAxisClickedAtBasedOnScale =
                             -1 * (differenceBetweenUpperAndLowerLimits
@@ -2982,7 +2982,7 @@ namespace GarmeDor.xySystem
                 double differenceBetweenUpperAndLowerLimits =
                     valuesTwo - valuesOne;
 
-                // SQUARE
+                // LOG SCALE
                 if (_currentScaleY.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
                     differenceBetweenUpperAndLowerLimits =
@@ -2995,10 +2995,10 @@ namespace GarmeDor.xySystem
 
                 int newXValue = this.Height - 15 - e.Y;
 
-                // SQUARE
+                // LOG SCALE
                 if (_currentScaleY.Scale == AppDefs.SCALE.LOG_SCALE_10)
                 {
-                    // SQR measures both the segment height and the click offset from the lower
+                    // The log scale measures both the segment height and the click offset from the lower
                     // neighbouring tick rather than from the plot bottom.
                     pixelRange = keyOne - keyTwo;
                     newXValue = keyOne - e.Y;
