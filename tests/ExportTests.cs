@@ -23,7 +23,7 @@ namespace xySystem.Tests
         {
             canvas = Canvas;
             canvas.Refresh();
-            Ui.Call(canvas, "frmXySystem_MouseClick", canvas, new MouseEventArgs(MouseButtons.Left, 1, 150, 300, 0));
+            ClickCanvas(canvas, 150, 300);
             Ui.Call(canvas, "btnExportSettings_Click", null, null);
             export = Ui.Open<frmClickedPoints>().Single();
             template = Ui.Field<TextBoxBase>(export, "txtCreateFormat");

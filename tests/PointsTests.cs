@@ -20,7 +20,7 @@ namespace xySystem.Tests
 
         private void Click(int x, int y)
         {
-            Ui.Call(canvas, "frmXySystem_MouseClick", canvas, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+            ClickCanvas(canvas, x, y);
         }
 
         private int PlotRight

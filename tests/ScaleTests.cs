@@ -47,7 +47,7 @@ namespace xySystem.Tests
 
         private AppClickedPoint ClickAt(int x)
         {
-            Ui.Call(canvas, "frmXySystem_MouseClick", canvas, new MouseEventArgs(MouseButtons.Left, 1, x, 300, 0));
+            ClickCanvas(canvas, x, 300);
             return canvas.ClickedPoints.Single();
         }
 

@@ -20,7 +20,7 @@ namespace xySystem.Tests
         {
             canvas = Canvas;
             canvas.Refresh();
-            Ui.Call(canvas, "frmXySystem_MouseClick", canvas, new MouseEventArgs(MouseButtons.Left, 1, 150, 300, 0));
+            ClickCanvas(canvas, 150, 300);
         }
 
         private ucDraggableSimple Handle

@@ -158,6 +158,14 @@ namespace xySystem.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// A user's click at client pixel (x, y) on the canvas.
+        /// </summary>
+        protected static void ClickCanvas(frmXySystem canvas, int x, int y)
+        {
+            Ui.Call(canvas, "frmXySystem_MouseClick", canvas, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+        }
+
         protected frmXySystem Canvas
         {
             get { return Ui.Open<frmXySystem>().Single(); }
