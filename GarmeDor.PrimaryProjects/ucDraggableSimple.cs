@@ -6,8 +6,9 @@ using System.Windows.Forms;
 namespace GarmeDor.PrimaryProjects
 {
     /// <summary>
-    /// A control that the user moves by dragging it with the left mouse button; every move
-    /// raises Move. Tag1 carries the object the control stands for.
+    /// A control that the user moves by dragging it with the left mouse button, or one pixel a
+    /// key press with W, A, S, D while it has the focus; every move raises Move. Tag1 carries
+    /// the object the control stands for.
     /// </summary>
     public class ucDraggableSimple : UserControl
     {
@@ -44,6 +45,26 @@ namespace GarmeDor.PrimaryProjects
         {
             _dragging = false;
             base.OnMouseUp(e);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            switch (e.KeyCode)
+            {
+                case Keys.W:
+                    Location = new Point(Left, Top - 1);
+                    break;
+                case Keys.A:
+                    Location = new Point(Left - 1, Top);
+                    break;
+                case Keys.S:
+                    Location = new Point(Left, Top + 1);
+                    break;
+                case Keys.D:
+                    Location = new Point(Left + 1, Top);
+                    break;
+            }
+            base.OnKeyDown(e);
         }
 
         /// <summary>

@@ -87,6 +87,24 @@ namespace xySystem.Tests
         }
 
         [Fact]
+        public void DAndWOnTheFocusedHandleMoveItsPointOnePixelRightAndUp()
+        {
+            Click(200, 300);
+            AppClickedPoint point = canvas.ClickedPoints.Single();
+            double x = point.XAxisClickedAt, y = point.YAxisClickedAt;
+            double xValue = point.XAxisClickedAtBasedOnScale, yValue = point.YAxisClickedAtBasedOnScale;
+            Handle.Focus();
+
+            Ui.Call(Handle, "OnKeyDown", new KeyEventArgs(Keys.D));
+            Ui.Call(Handle, "OnKeyDown", new KeyEventArgs(Keys.W));
+
+            Assert.Equal(x + 1, point.XAxisClickedAt);
+            Assert.Equal(y + 1, point.YAxisClickedAt);
+            Assert.Equal(xValue + 1000.0 / (PlotRight - 50), point.XAxisClickedAtBasedOnScale, 9);
+            Assert.Equal(yValue + 1000.0 / (canvas.Height - 15 - PlotTop), point.YAxisClickedAtBasedOnScale, 9);
+        }
+
+        [Fact]
         public void RecalculateAllPointsBringsPointsIntoViewAndRecomputesThem()
         {
             Click(200, 300);
