@@ -35,7 +35,7 @@ namespace xySystem.Tests
         }
 
         [Fact]
-        public void TheTrayMenusShowBringsTheControlPanelBack()
+        public void TheTrayMenusShowBringsTheControlPanelBackAndItsExitEndsTheProgramWithTheIconGone()
         {
             Ui.Open<frmControlPanel>().Single().Close();
             Assert.Empty(Ui.Open<frmControlPanel>());
@@ -43,6 +43,15 @@ namespace xySystem.Tests
             MainForm.CallShowToolStripMenuItem_Click();
 
             Assert.True(Ui.Open<frmControlPanel>().Single().Visible);
+
+            NotifyIcon icon = Ui.Field<NotifyIcon>(MainForm, "notifyIcon");
+            ToolStripItem exit = Ui.Field<ContextMenuStrip>(MainForm, "ctxTray").Items[1];
+            Canvas.BeginInvoke(new MethodInvoker(exit.PerformClick));   // clicked once the program runs
+            Application.Run(MainForm);
+
+            Assert.Empty(Application.OpenForms);
+            Assert.False(icon.Visible);
+            Assert.True(MainForm.IsDisposed);
         }
     }
 }

@@ -35,6 +35,15 @@ namespace GarmeDor.xySystem
             notifyIcon.ContextMenuStrip = ctxTray;
             notifyIcon.DoubleClick += delegate { CallShowToolStripMenuItem_Click(); };
             notifyIcon.Visible = true;
+
+            // Both exits (tray Exit, the canvas's Application Exit) end Application.Run; the icon
+            // must leave the tray then, while Mono's X11 driver still runs, not in its finalizer.
+            Application.ApplicationExit += new EventHandler(Application_ApplicationExit);
+        }
+
+        private void Application_ApplicationExit(object sender, EventArgs e)
+        {
+            Dispose();
         }
 
         /// <summary>
@@ -120,6 +129,7 @@ namespace GarmeDor.xySystem
         {
             if (disposing)
             {
+                Application.ApplicationExit -= new EventHandler(Application_ApplicationExit);
                 notifyIcon.Visible = false;
                 notifyIcon.Dispose();
                 ctxTray.Dispose();
