@@ -123,6 +123,24 @@ namespace xySystem.Tests
         }
 
         [Fact]
+        public void ACopiedScaleKeepsItsLogPlotBoundsTagAndPixelStep()
+        {
+            AppScale source = new AppScale();
+            source.Scale = AppDefs.SCALE.LOG_SCALE_10;
+            source.Tag = "decades";
+            source.Pixel_Step_Measurement_Unit = 35;
+            source.LowerValueToPlotForLogScale = 25;
+            source.UpperValueToPlotForLogScale = 4000;
+
+            AppScale copy = AppScale.CopyScale(source);
+
+            Assert.Equal("decades", copy.Tag);
+            Assert.Equal(35, copy.Pixel_Step_Measurement_Unit);
+            Assert.Equal(25, copy.LowerValueToPlotForLogScale);
+            Assert.Equal(4000, copy.UpperValueToPlotForLogScale);
+        }
+
+        [Fact]
         public void AMeasurementUnitScaleStepsItsTicksByThePixelStep()
         {
             frmChooseScale form = OpenScaleX();

@@ -64,11 +64,15 @@ namespace ApplicationObjectWrapper
 
             _scale.ScaleName = sourceScale.ScaleName;
             _scale.ShortScaleName = sourceScale.ShortScaleName;
+            _scale.Tag = sourceScale.Tag;
 
             _scale.Scale = sourceScale.Scale;
             _scale.UpperLimit = sourceScale.UpperLimit;
             _scale.LowerLimit = sourceScale.LowerLimit;
             _scale.Scale_Split_SimpleValue = sourceScale.Scale_Split_SimpleValue;
+            _scale.Pixel_Step_Measurement_Unit = sourceScale.Pixel_Step_Measurement_Unit;
+            _scale.LowerValueToPlotForLogScale = sourceScale.LowerValueToPlotForLogScale;
+            _scale.UpperValueToPlotForLogScale = sourceScale.UpperValueToPlotForLogScale;
 
             // The unit is rebuilt field by field so the copy never shares an AppUnit with the
             // source; a null unit stays null.
