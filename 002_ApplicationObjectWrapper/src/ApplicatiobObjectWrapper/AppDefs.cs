@@ -856,7 +856,7 @@ namespace ApplicatiobObjectWrapper
         public static string ERROR_GUI_ARE_YOU_SURE_YOU_WANT_TO_REPLACE_THE_CURRENT_EXPORT_FORMAT_TEXT_WITH_THE_DEFAULT_ONE_DETAILS = "Press 'Yes' to replace the current export format text with the default text! Press 'No' to leave the text as it is!";
         public static string ERROR_GUI_ARE_YOU_SURE_YOU_WANT_TO_REPLACE_THE_CURRENT_EXPORT_FORMAT_TEXT_WITH_THE_DEFAULT_ONE_TEXT = "Are you sure you want to export the current export format text with the default one?";
 
-        public static int ERROR_GUI_INVALID_EXPORT_FORMAT_END_REPEATER_SECTION_MISSING = 1033;
+        public static int ERROR_GUI_INVALID_EXPORT_FORMAT_END_REPEATER_SECTION_MISSING = 1088;
         public static string ERROR_GUI_INVALID_EXPORT_FORMAT_END_REPEATER_SECTION_MISSING_DETAILS = "Invalid export format. There is a missing END REPEATER SECTION!";
         public static string ERROR_GUI_INVALID_EXPORT_FORMAT_END_REPEATER_SECTION_MISSING_TEXT = "There is a missing END REPEATER SECTION!";
 
@@ -1012,7 +1012,7 @@ namespace ApplicatiobObjectWrapper
         public static string ERROR_GUI_COULD_NOT_ADD_SELECTED_PARAMETER_TO_RENDERING_FORMAT_DETAILS = "There was a problem trying to add the selected parameter to the rendering format!";
         public static string ERROR_GUI_COULD_NOT_ADD_SELECTED_PARAMETER_TO_RENDERING_FORMAT_TEXT = "Could not add selected parameter to rendering format!";
 
-        public static int ERROR_GUI_PLEASE_SELECT_ONE_PARAMETER = 1072;
+        public static int ERROR_GUI_PLEASE_SELECT_ONE_PARAMETER = 1089;
         public static string ERROR_GUI_PLEASE_SELECT_ONE_PARAMETER_DETAILS = "You must select one parameter!";
         public static string ERROR_GUI_PLEASE_SELECT_ONE_PARAMETER_TEXT = "Please select one parameter!";
 
