@@ -78,6 +78,19 @@ namespace xySystem.Tests
             Assert.Equal(new double[] { 100, 150, 200, 250, 300, 350, 400, 450, 500, 550, 600 }, TicksX().Values.Select(v => Math.Round(v, 6)));
             int right = TicksX().Keys.Last();
             Assert.Equal(100 + 250.0 * 500 / (right - 50), point.XAxisClickedAtBasedOnScale, 6);
+
+            // A step of 0.1 ends on the upper limit on both axes, with no tick beyond it.
+            Control<NumericUpDown>(form, "txtSimpleValueScaleMinValue").Value = 0;
+            Control<NumericUpDown>(form, "txtSimpleValueScaleMaxValue").Value = 1;
+            Assert.Empty(Apply(form));
+            Assert.Equal(Enumerable.Range(0, 11).Select(i => i / 10.0), TicksX().Values.Select(v => Math.Round(v, 9)));
+            Ui.Call(canvas, "btnSettingsY_Click", null, null);
+            Control<NumericUpDown>(canvas.ChooseScaleFormY, "txtSimpleValueScaleMaxValue").Value = 1;
+            Assert.Empty(Apply(canvas.ChooseScaleFormY));
+            canvas.Refresh();
+            Dictionary<int, double> ticksY = Ui.Field<Dictionary<int, double>>(canvas, "_yAxisCoordinatesValueAndPixel");
+            Assert.Equal(11, ticksY.Count);
+            Assert.Equal(1, ticksY.Values.Max());
         }
 
         [Fact]

@@ -1732,8 +1732,13 @@ namespace GarmeDor.xySystem
                 }
 
                 // The value grows by a fixed amount on each pass, so floating point error can
-                // build up over many ticks.
+                // build up over many ticks. A value within half a step of the upper limit is that
+                // limit, so the sum (0.1 ten times is 0.9999999999999999) never adds a tick beyond it.
                 xValueRunningTotal = xValueRunningTotal + onePixelEquals;
+                if (valueOnScaleAtUpperLimitPixel - xValueRunningTotal < onePixelEquals / 2)
+                {
+                    xValueRunningTotal = valueOnScaleAtUpperLimitPixel;
+                }
 
                 // Since we add the pixel coordinates of X onto the upper pixel limit, we want to stop when that limit is reach, but not take 
                 // the additional step
@@ -2065,6 +2070,11 @@ namespace GarmeDor.xySystem
                         }
 
                         meas = meas + measurement;
+                        // As on the X axis, a sum within half a step of the upper limit is that limit.
+                        if (maximumOfYAxisMeasurement - meas < measurement / 2)
+                        {
+                            meas = maximumOfYAxisMeasurement;
+                        }
                         currentScaleLocation = (int)(currentScaleLocation - pixel);
                     }
                     // The lower limit is always the baseline row, whatever the scale.
