@@ -24,7 +24,7 @@ namespace GarmeDor.PrimaryProjects
         /// <summary>
         /// Rebuilds a double from its whole part and its fraction in thousandths, as written by
         /// GetFractionPartAsInt with precision 3: (12, 50) gives 12.050. The sign rides on the
-        /// whole part.
+        /// whole part, or on the fraction when the whole part is 0: (0, -500) gives -0.5.
         /// </summary>
         public static double GetDoubleFromDecimalAndFractional(int whole, int fraction)
         {

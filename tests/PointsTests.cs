@@ -186,6 +186,7 @@ namespace xySystem.Tests
         {
             canvas.SimpleValue_Scale_Lower_LimitX = -2.5;
             canvas.SimpleValue_Scale_Upper_LimitX = 12.75;
+            canvas.SimpleValue_Scale_Lower_LimitY = -0.5;
             canvas.Scale_Long_Name_X = "Length";
             canvas.Close();
 
@@ -196,6 +197,7 @@ namespace xySystem.Tests
             Assert.True(next.InitializeForm(MainForm));
             Assert.Equal(-2.5, next.CurrentScaleX.LowerLimit);
             Assert.Equal(12.75, next.CurrentScaleX.UpperLimit);
+            Assert.Equal(-0.5, next.CurrentScaleY.LowerLimit);
             Assert.Equal("Length", next.CurrentScaleX.ScaleName);
             next.Dispose();
         }

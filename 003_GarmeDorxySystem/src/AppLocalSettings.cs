@@ -45,14 +45,15 @@ namespace GarmeDor.xySystem
 
                     // Every double setting is written as "integer/fraction". The cast truncates
                     // toward zero, and Math.Abs keeps the remainder non-negative, so the sign
-                    // travels only in the integer part. For 12.75 the integer part is 12 and the
+                    // travels in the integer part. For 12.75 the integer part is 12 and the
                     // remainder passed on is 0.75. For -3.25 the integer part is -3 and the
-                    // remainder is 0.25.
+                    // remainder is 0.25. An integer part of 0 cannot carry a sign, so the value
+                    // itself is passed on: -0.5 is written as 0/-500.
                     integerPart = (int)_xySystem.SimpleValue_Scale_Lower_LimitX;
                     // The second argument, 3, is the precision handed to GetFractionPartAsInt. The
                     // reader relies on the same precision when rebuilding the double.
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Lower_LimitX), 
+                        integerPart == 0 ? _xySystem.SimpleValue_Scale_Lower_LimitX : Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Lower_LimitX), 
                         3);
 
                     // The key names written here are literals, while ReadXySystemSettings looks
@@ -64,7 +65,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.SimpleValue_Scale_Upper_LimitX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Upper_LimitX),
+                        integerPart == 0 ? _xySystem.SimpleValue_Scale_Upper_LimitX : Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Upper_LimitX),
                         3);
 
                     fileContent += "SIMPLE_SCALE_UPPER_LIMIT_X="
@@ -73,7 +74,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.SimpleValue_Scale_SplitX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.SimpleValue_Scale_SplitX),
+                        integerPart == 0 ? _xySystem.SimpleValue_Scale_SplitX : Math.Abs(integerPart - _xySystem.SimpleValue_Scale_SplitX),
                         3);
 
                     fileContent += "SIMPLE_SCALE_SPLIT_X="
@@ -82,7 +83,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.SimpleValue_Scale_Lower_LimitY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Lower_LimitY),
+                        integerPart == 0 ? _xySystem.SimpleValue_Scale_Lower_LimitY : Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Lower_LimitY),
                         3);
 
                     fileContent += "SIMPLE_SCALE_LOWER_LIMIT_Y="
@@ -91,7 +92,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.SimpleValue_Scale_Upper_LimitY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Upper_LimitY),
+                        integerPart == 0 ? _xySystem.SimpleValue_Scale_Upper_LimitY : Math.Abs(integerPart - _xySystem.SimpleValue_Scale_Upper_LimitY),
                         3);
 
                     fileContent += "SIMPLE_SCALE_UPPER_LIMIT_Y="
@@ -100,7 +101,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.SimpleValue_Scale_SplitY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.SimpleValue_Scale_SplitY),
+                        integerPart == 0 ? _xySystem.SimpleValue_Scale_SplitY : Math.Abs(integerPart - _xySystem.SimpleValue_Scale_SplitY),
                         3);
 
                     fileContent += "SIMPLE_SCALE_SPLIT_Y="
@@ -109,7 +110,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_MinValueX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_MinValueX),
+                        integerPart == 0 ? _xySystem.LogScale_MinValueX : Math.Abs(integerPart - _xySystem.LogScale_MinValueX),
                         3);
 
                     fileContent += "LOG_SCALE_MIN_VALUE_X="
@@ -118,7 +119,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_MaxValueX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_MaxValueX),
+                        integerPart == 0 ? _xySystem.LogScale_MaxValueX : Math.Abs(integerPart - _xySystem.LogScale_MaxValueX),
                         3);
 
                     fileContent += "LOG_SCALE_MAX_VALUE_X="
@@ -127,7 +128,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_Exponent_MinValueX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_Exponent_MinValueX),
+                        integerPart == 0 ? _xySystem.LogScale_Exponent_MinValueX : Math.Abs(integerPart - _xySystem.LogScale_Exponent_MinValueX),
                         3);
 
                     fileContent += "LOG_SCALE_EXPONENT_MIN_VALUE_X="
@@ -136,7 +137,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_Exponent_MaxValueX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_Exponent_MaxValueX),
+                        integerPart == 0 ? _xySystem.LogScale_Exponent_MaxValueX : Math.Abs(integerPart - _xySystem.LogScale_Exponent_MaxValueX),
                         3);
 
                     fileContent += "LOG_SCALE_EXPONENT_MAX_VALUE_X="
@@ -145,7 +146,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_MinValueY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_MinValueY),
+                        integerPart == 0 ? _xySystem.LogScale_MinValueY : Math.Abs(integerPart - _xySystem.LogScale_MinValueY),
                         3);
 
                     fileContent += "LOG_SCALE_MIN_VALUE_Y="
@@ -154,7 +155,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_MaxValueY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_MaxValueY),
+                        integerPart == 0 ? _xySystem.LogScale_MaxValueY : Math.Abs(integerPart - _xySystem.LogScale_MaxValueY),
                         3);
 
                     fileContent += "LOG_SCALE_MAX_VALUE_Y="
@@ -163,7 +164,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_Exponent_MinValueY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_Exponent_MinValueY),
+                        integerPart == 0 ? _xySystem.LogScale_Exponent_MinValueY : Math.Abs(integerPart - _xySystem.LogScale_Exponent_MinValueY),
                         3);
 
                     fileContent += "LOG_SCALE_EXPONENT_MIN_VALUE_Y="
@@ -172,7 +173,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.LogScale_Exponent_MaxValueY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.LogScale_Exponent_MaxValueY),
+                        integerPart == 0 ? _xySystem.LogScale_Exponent_MaxValueY : Math.Abs(integerPart - _xySystem.LogScale_Exponent_MaxValueY),
                         3);
 
                     fileContent += "LOG_SCALE_EXPONENT_MAX_VALUE_Y="
@@ -181,7 +182,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.MeasurementUnitLowerLimitX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.MeasurementUnitLowerLimitX),
+                        integerPart == 0 ? _xySystem.MeasurementUnitLowerLimitX : Math.Abs(integerPart - _xySystem.MeasurementUnitLowerLimitX),
                         3);
 
                     fileContent += "MEASUREMENT_UNIT_LOWER_LIMIT_X="
@@ -192,7 +193,7 @@ namespace GarmeDor.xySystem
                     // integer, and the reader parses them with Convert.ToInt32 and no '/' split.
                     integerPart = (int)_xySystem.MeasurementUnitPixelStepX;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.MeasurementUnitPixelStepX),
+                        integerPart == 0 ? _xySystem.MeasurementUnitPixelStepX : Math.Abs(integerPart - _xySystem.MeasurementUnitPixelStepX),
                         3);
 
                     // Any fractional part of the pixel step is dropped by the cast above. 4.6 is
@@ -203,7 +204,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.MeasurementUnitLowerLimitY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.MeasurementUnitLowerLimitY),
+                        integerPart == 0 ? _xySystem.MeasurementUnitLowerLimitY : Math.Abs(integerPart - _xySystem.MeasurementUnitLowerLimitY),
                         3);
 
                     fileContent += "MEASUREMENT_UNIT_LOWER_LIMIT_Y="
@@ -213,7 +214,7 @@ namespace GarmeDor.xySystem
                     // Same as the X pixel step: only the truncated integer part is written.
                     integerPart = (int)_xySystem.MeasurementUnitPixelStepY;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.MeasurementUnitPixelStepY),
+                        integerPart == 0 ? _xySystem.MeasurementUnitPixelStepY : Math.Abs(integerPart - _xySystem.MeasurementUnitPixelStepY),
                         3);
 
                     fileContent += "MEASUREMENT_UNIT_PIXEL_STEP_Y="
@@ -283,7 +284,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Lower_Value_For_Log_Scale_To_Plot_X;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Lower_Value_For_Log_Scale_To_Plot_X),
+                        integerPart == 0 ? _xySystem.Lower_Value_For_Log_Scale_To_Plot_X : Math.Abs(integerPart - _xySystem.Lower_Value_For_Log_Scale_To_Plot_X),
                         3);
 
                     fileContent += "LOWER_VALUE_FOR_LOG_TO_PLOT_X="
@@ -292,7 +293,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Higher_Value_For_Log_Scale_To_Plot_X;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Higher_Value_For_Log_Scale_To_Plot_X),
+                        integerPart == 0 ? _xySystem.Higher_Value_For_Log_Scale_To_Plot_X : Math.Abs(integerPart - _xySystem.Higher_Value_For_Log_Scale_To_Plot_X),
                         3);
 
                     fileContent += "HIGHER_VALUE_FOR_LOG_TO_PLOT_X="
@@ -301,7 +302,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Lower_Value_For_Log_Scale_To_Plot_Y;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Lower_Value_For_Log_Scale_To_Plot_Y),
+                        integerPart == 0 ? _xySystem.Lower_Value_For_Log_Scale_To_Plot_Y : Math.Abs(integerPart - _xySystem.Lower_Value_For_Log_Scale_To_Plot_Y),
                         3);
 
                     fileContent += "LOWER_VALUE_FOR_LOG_TO_PLOT_Y="
@@ -310,7 +311,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Higher_Value_For_Log_Scale_To_Plot_Y;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Higher_Value_For_Log_Scale_To_Plot_Y),
+                        integerPart == 0 ? _xySystem.Higher_Value_For_Log_Scale_To_Plot_Y : Math.Abs(integerPart - _xySystem.Higher_Value_For_Log_Scale_To_Plot_Y),
                         3);
 
                     fileContent += "HIGHER_VALUE_FOR_LOG_TO_PLOT_Y="
@@ -319,7 +320,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Log_Scale_Actual_Min_Value_X;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Min_Value_X),
+                        integerPart == 0 ? _xySystem.Log_Scale_Actual_Min_Value_X : Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Min_Value_X),
                         3);
 
                     fileContent += "LOG_SCALE_ACTUAL_MIN_VALUE_X="
@@ -328,7 +329,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Log_Scale_Actual_Max_Value_X;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Max_Value_X),
+                        integerPart == 0 ? _xySystem.Log_Scale_Actual_Max_Value_X : Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Max_Value_X),
                         3);
 
                     fileContent += "LOG_SCALE_ACTUAL_MAX_VALUE_X="
@@ -337,7 +338,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Log_Scale_Actual_Min_Value_Y;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Min_Value_Y),
+                        integerPart == 0 ? _xySystem.Log_Scale_Actual_Min_Value_Y : Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Min_Value_Y),
                         3);
 
                     fileContent += "LOG_SCALE_ACTUAL_MIN_VALUE_Y="
@@ -346,7 +347,7 @@ namespace GarmeDor.xySystem
 
                     integerPart = (int)_xySystem.Log_Scale_Actual_Max_Value_Y;
                     fractionalPart = AppMathOperations.GetFractionPartAsInt(
-                        Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Max_Value_Y),
+                        integerPart == 0 ? _xySystem.Log_Scale_Actual_Max_Value_Y : Math.Abs(integerPart - _xySystem.Log_Scale_Actual_Max_Value_Y),
                         3);
 
                     fileContent += "LOG_SCALE_ACTUAL_MAX_VALUE_Y="
