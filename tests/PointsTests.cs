@@ -115,6 +115,11 @@ namespace xySystem.Tests
 
             Assert.Equal(PlotRight - 50, point.XAxisClickedAt);
             Assert.Equal(1000, point.XAxisClickedAtBasedOnScale, 9);
+
+            // Less than the 50-pixel origin offset beyond the right end is beyond it all the same.
+            point.XAxisClickedAt = PlotRight - 20;
+            Ui.Call(canvas, "recalculateAllPointsToolStripMenuItem_Click", null, null);
+            Assert.Equal(PlotRight - 50, point.XAxisClickedAt);
         }
 
         [Fact]

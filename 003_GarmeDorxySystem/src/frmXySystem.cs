@@ -3122,10 +3122,10 @@ namespace GarmeDor.xySystem
                     {
                         AppClickedPoint clickedPoint = (AppClickedPoint)((object)(draggableControl.Tag1));
                                 
-                        // This upper-bound test compares the origin-relative X against the
-                        // absolute limit pixel, while the clamp value is limit - 50.
+                        // X is origin-relative, so its upper bound is the limit pixel less the
+                        // 50-pixel origin offset.
                         if (clickedPoint.XAxisClickedAt >
-                                _pixelCoordinateForUpperLimitX)
+                                _pixelCoordinateForUpperLimitX - 50)
                         {
                             clickedPoint.XAxisClickedAt = 
                                 (double)(_pixelCoordinateForUpperLimitX - 50);
