@@ -141,6 +141,10 @@ namespace xySystem.Tests
                          "\r\n[10;" + string.Format("{0:E}", 20.0) + ";1.23;1;10.0]\r\n" +
                          "\r\n[1000;" + string.Format("{0:E}", 40.0) + ";2.5;3;1000.0]\r\n" +
                          "\r\nmin y 0 max y 1000 x 0 e " + string.Format("{0:E}", canvas.Width), Rendered);
+
+            template.Text = "CUSTOM.MAXVALUEY{0:F0} and again CUSTOM.MAXVALUEY{0:F1}";
+            Press("btnRenderCreateExport");
+            Assert.Equal("1000 and again 1000.0", Rendered);
         }
 
         [Fact]

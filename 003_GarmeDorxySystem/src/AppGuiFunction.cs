@@ -32,8 +32,8 @@ namespace GarmeDor.xySystem
 
 		/// <summary>
 		/// These are the brace-taking placeholders that ReplaceParametersInText scans for after
-		/// each pass to decide whether to loop again. The scale minimum and maximum placeholders
-		/// are not in this list, so a leftover one of those never triggers another pass.
+		/// each pass to decide whether to loop again, so a second occurrence of any of them gets
+		/// its own pass.
 		/// </summary>
 		List<string> customParamters;
 
@@ -66,6 +66,16 @@ namespace GarmeDor.xySystem
 			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_CUSTOM_SIZE_HEIGHT);
 			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_CUSTOM_SIZE_CWIDTH);
 			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_CUSTOM_SIZE_CHEIGHT);
+
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_X);
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_X);
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_CUSTOM_MEASUREMENT_UNIT_SCALE_PIXELS_Y);
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_CUSTOM_MEASUREMENT_UNIT_LENGTH_IN_UNITS_Y);
+
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MIN_VALUE_X);
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MAX_VALUE_X);
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MIN_VALUE_Y);
+			customParamters.Add(ApplicatiobObjectWrapper.PARAMETER_SCALE_CUSTOM_MAX_VALUE_Y);
 		}
 
 		/// <summary>
