@@ -51,6 +51,19 @@ namespace xySystem.Tests
             return canvas.ClickedPoints.Single();
         }
 
+        /// <summary>
+        /// The one pixel strictly between from and to, along the line that pixel gives, that the
+        /// canvas draws in the marker's blue.
+        /// </summary>
+        private int MarkerBetween(int from, int to, Func<int, System.Drawing.Point> pixel)
+        {
+            using (System.Drawing.Bitmap shot = new System.Drawing.Bitmap(canvas.Width, canvas.Height))
+            {
+                canvas.DrawToBitmap(shot, new System.Drawing.Rectangle(0, 0, canvas.Width, canvas.Height));
+                return Enumerable.Range(from + 1, to - from - 1).Single(i => shot.GetPixel(pixel(i).X, pixel(i).Y).ToArgb() == System.Drawing.Color.Blue.ToArgb());
+            }
+        }
+
         [Fact]
         public void TheScaleWindowKeepsTheTrialLimits()
         {
@@ -116,6 +129,17 @@ namespace xySystem.Tests
             Assert.Equal(AppDefs.SCALE.LOG_SCALE_10, canvas.CurrentScaleX.Scale);
             SortedDictionary<int, double> ticks = TicksX();
             Assert.Equal(new double[] { 1, 2, 3, 4, 5 }, ticks.Values);
+
+            // The 4 x 10^4 marker sits at its logarithmic place between the ticks of 10^4 and 10^5,
+            // on both axes.
+            int tick4 = ticks.Keys.ElementAt(3), tick5 = ticks.Keys.ElementAt(4);
+            Assert.Equal((int)(tick4 + Math.Log10(4) * (tick5 - tick4)), MarkerBetween(tick4, tick5, i => new System.Drawing.Point(i, canvas.Height - 20)));
+            Ui.Call(canvas, "btnSettingsY_Click", null, null);
+            Control<RadioButton>(canvas.ChooseScaleFormY, "rdoScaleLog10").Checked = true;
+            Assert.Empty(Apply(canvas.ChooseScaleFormY));
+            canvas.Refresh();
+            List<int> rows = Ui.Field<Dictionary<int, double>>(canvas, "_yAxisCoordinatesValueAndPixel").Keys.OrderByDescending(row => row).ToList();
+            Assert.Equal((int)(rows[3] + Math.Log10(4) * (rows[4] - rows[3])), MarkerBetween(rows[4], rows[3], i => new System.Drawing.Point(55, i)));
 
             int tick100 = ticks.Keys.ElementAt(1), tick1000 = ticks.Keys.ElementAt(2);
             int x = tick100 + (tick1000 - tick100) / 4;

@@ -1624,9 +1624,9 @@ namespace GarmeDor.xySystem
                         // First have to figure out the pixel difference between the ones already defined on our log scale
                         int nP = startingPixelCoordinate - lastXLocation;
 
-                        // Then, see what some exponent  xValueRunningTotal equals
-                        double md = this._currentScaleX.UpperValueToPlotForLogScale * nP
-                                    / Math.Pow(10, xValueRunningTotal);
+                        // Then, take the share of the decade that the value's exponent covers
+                        double md = (Math.Log10(this._currentScaleX.UpperValueToPlotForLogScale) - xValuePreviousTotal) * nP
+                                    / (xValueRunningTotal - xValuePreviousTotal);
 
                         // Finally, add to the number that md equals lastXLocation
                         md = md + lastXLocation;
@@ -1663,9 +1663,9 @@ namespace GarmeDor.xySystem
                         // First have to figure out the pixel difference between the ones already defined on our log scale
                         int nP = startingPixelCoordinate - lastXLocation;
 
-                        // Then, see what some exponent  xValueRunningTotal equals
-                        double md = this._currentScaleX.LowerValueToPlotForLogScale * nP
-                                    / Math.Pow(10, xValueRunningTotal);
+                        // Then, take the share of the decade that the value's exponent covers
+                        double md = (Math.Log10(this._currentScaleX.LowerValueToPlotForLogScale) - xValuePreviousTotal) * nP
+                                    / (xValueRunningTotal - xValuePreviousTotal);
 
                         // Finally, add to the number that md equals lastXLocation
                         md = md + lastXLocation;
@@ -2005,12 +2005,12 @@ namespace GarmeDor.xySystem
                             if (_currentScaleY.UpperValueToPlotForLogScale < Math.Pow(10, meas) && _currentScaleY.UpperValueToPlotForLogScale > Math.Pow(10, tenToPowerOf))
                             {
                                 // rangePixel is negative because y grows downward. The marker
-                                // offset from the previous tick is value / 10^meas times the gap;
-                                // this is a linear share within the decade, not a logarithmic one.
-                                // For example, with a value of 500 in the decade 10^2 to 10^3 and
-                                // a gap of -39, the offset is 500 * -39 / 1000 = -19.5 pixels.
+                                // offset from the previous tick is the share of the decade that
+                                // the value's exponent covers times the gap. For example, with a
+                                // value of 500 in the decade 10^2 to 10^3 and a gap of -39, the
+                                // offset is (2.699 - 2) * -39 = -27.3 pixels.
                                 int rangePixel = ((int)currentScaleLocation - lastPointPlotted);
-                                double rangeMes = ((_currentScaleY.UpperValueToPlotForLogScale) * rangePixel / Math.Pow(10.0, (double)meas));
+                                double rangeMes = ((Math.Log10(_currentScaleY.UpperValueToPlotForLogScale) - tenToPowerOf) * rangePixel / (meas - tenToPowerOf));
                                 rangeMes = rangeMes + lastPointPlotted;
                                 e.Graphics.DrawLine(_usedPen, new Point((int)50, (int)(rangeMes)), new Point((int)60, (int)(rangeMes)));
                                 if (_scaleValueFormatLog.ToUpper().Equals(ApplicatiobObjectWrapper.AppDefs.SCALE_VALUE_DISPLAY_FORMAT_LOG_DEFAULT))
@@ -2029,7 +2029,7 @@ namespace GarmeDor.xySystem
                             if (_currentScaleY.LowerValueToPlotForLogScale < Math.Pow(10, meas) && _currentScaleY.LowerValueToPlotForLogScale > Math.Pow(10, tenToPowerOf))
                             {
                                 int rangePixel = ((int)currentScaleLocation - lastPointPlotted);
-                                double rangeMes = ((_currentScaleY.LowerValueToPlotForLogScale) * rangePixel / Math.Pow(10.0, (double)meas));
+                                double rangeMes = ((Math.Log10(_currentScaleY.LowerValueToPlotForLogScale) - tenToPowerOf) * rangePixel / (meas - tenToPowerOf));
                                 rangeMes = rangeMes + lastPointPlotted;
                                 e.Graphics.DrawLine(_usedPen, new Point((int)50, (int)(rangeMes)), new Point((int)60, (int)(rangeMes)));
                                 if (_scaleValueFormatLog.ToUpper().Equals(ApplicatiobObjectWrapper.AppDefs.SCALE_VALUE_DISPLAY_FORMAT_LOG_DEFAULT))
