@@ -73,7 +73,7 @@ namespace GarmeDor.PrimaryProjects
         /// </summary>
         public void ChangeRegionTo(AppPrimaryDefs.CHANGE_REGION_TO changeRegionTo)
         {
-            GraphicsPath path = new GraphicsPath();
+            using GraphicsPath path = new GraphicsPath();
             switch (changeRegionTo)
             {
                 case AppPrimaryDefs.CHANGE_REGION_TO.NONE:

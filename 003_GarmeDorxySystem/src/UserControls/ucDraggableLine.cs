@@ -40,6 +40,7 @@ namespace GarmeDor.xySystem.UserControls
                    graphicsPath.AddEllipse(0, 0, Width, Height);
                    Region squareRegion = new Region(graphicsPath);
                    Region = squareRegion;
+                   graphicsPath.Dispose();
                    return;
                    }
                // For -> CHANGE_REGION_TO.REGION_RECTANGLE 
@@ -51,6 +52,7 @@ namespace GarmeDor.xySystem.UserControls
                    // Create the lineRegion
                    Region lineRegion = new Region(graphicsPath);
                    Region = lineRegion;
+                   graphicsPath.Dispose();
                    return;
                    }
                // For -> CHANGE_REGION_TO.REGION_TRIANGLE_UP 
@@ -66,6 +68,7 @@ namespace GarmeDor.xySystem.UserControls
                    // Create the lineRegion
                    Region lineRegion = new Region(graphicsPath);
                    Region = lineRegion;
+                   graphicsPath.Dispose();
                    return;
                    }
                // For -> CHANGE_REGION_TO.REGION_TRIANGLE_DOWN 
@@ -80,6 +83,7 @@ namespace GarmeDor.xySystem.UserControls
                    // Create the lineRegion
                    Region lineRegion = new Region(graphicsPath);
                    Region = lineRegion;
+                   graphicsPath.Dispose();
                    }
                }
             }
