@@ -644,7 +644,7 @@ namespace GarmeDor.xySystem
         {
             try
             {
-                frmCalibrateUnits _frm = new frmCalibrateUnits();
+                using frmCalibrateUnits _frm = new frmCalibrateUnits();
                 if (!_frm.InitializeForm(_customUnit))
                 {
                     _frm.Error.HandleError(true, false);

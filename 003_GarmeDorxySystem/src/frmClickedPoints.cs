@@ -908,6 +908,7 @@ namespace GarmeDor.xySystem
                 foreach (Control ctrl in listControls)
                 {
                     this.pnlAvailableParameters.Controls.Remove(ctrl);
+                    ctrl.Dispose();
                 }                
 
                 // initializing        
@@ -1284,7 +1285,7 @@ namespace GarmeDor.xySystem
             {
                 // A file is written only when the dialog ends with QuitState 1. Any other quit
                 // state leaves the disk and the list unchanged.
-                frmAddNewExportFormat frm = new frmAddNewExportFormat();
+                using frmAddNewExportFormat frm = new frmAddNewExportFormat();
                 if (!frm.InitializeForm())
                 {
                     frm.Error.HandleError(true, false);
@@ -1539,7 +1540,7 @@ namespace GarmeDor.xySystem
         {
             try
             {
-                SaveFileDialog saveFileDialog = new SaveFileDialog();
+                using SaveFileDialog saveFileDialog = new SaveFileDialog();
                 // The dialog opens in the process's current directory.
                 saveFileDialog.InitialDirectory = Directory.GetCurrentDirectory();
                 saveFileDialog.Title = "Enter file name for rendered export!";

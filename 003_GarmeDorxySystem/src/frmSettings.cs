@@ -301,8 +301,9 @@ namespace GarmeDor.xySystem
             // neither reused nor closed.
             frmShowBackgroundImage frmImage = new frmShowBackgroundImage();
 			// The viewer is given a new Bitmap built from the resource image rather than the
-			// resource object itself.
-			frmImage.BackgroundImage = new System.Drawing.Bitmap (Resources.formatting1);
+			// resource object itself; the viewer disposes it when it is disposed.
+			using (System.Drawing.Bitmap resourceImage = Resources.formatting1)
+				frmImage.BackgroundImage = new System.Drawing.Bitmap (resourceImage);
 			frmImage.Show ();
 			// The size is applied after Show, so it overrides whatever size the viewer form starts
 			// with. The width matches the other viewer, and the height suits this image.
@@ -318,7 +319,8 @@ namespace GarmeDor.xySystem
 		private void pictureBox2_Click (object sender, EventArgs e)
 		{
             frmShowBackgroundImage frmImage = new frmShowBackgroundImage();
-			frmImage.BackgroundImage = new System.Drawing.Bitmap (Resources.formatting2);
+			using (System.Drawing.Bitmap resourceImage = Resources.formatting2)
+				frmImage.BackgroundImage = new System.Drawing.Bitmap (resourceImage);
 			frmImage.Show ();
 			// Same width as the first viewer, and a shorter height for the second image.
 			frmImage.Width = 579;

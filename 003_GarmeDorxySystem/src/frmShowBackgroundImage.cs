@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace GarmeDor.xySystem
 {
     /// <summary>
-    /// Shows its BackgroundImage, fitted to the window.
+    /// Shows its BackgroundImage, fitted to the window, and disposes it with the window.
     /// </summary>
     public class frmShowBackgroundImage : Form
     {
@@ -12,6 +12,15 @@ namespace GarmeDor.xySystem
         {
             this.BackgroundImageLayout = ImageLayout.Zoom;
             this.StartPosition = FormStartPosition.CenterScreen;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.BackgroundImage != null)
+            {
+                this.BackgroundImage.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
