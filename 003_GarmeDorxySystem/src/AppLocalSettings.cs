@@ -436,8 +436,8 @@ namespace GarmeDor.xySystem
 
         /// <summary>
         /// Loads the settings file into the form. It writes the default file when none exists, and
-        /// it applies each key independently. Returns false only when an exception escapes the
-        /// per-key handling.
+        /// it applies each key independently. Returns false when the file cannot be read into
+        /// properties or an exception escapes the per-key handling.
         /// </summary>
         public bool ReadXySystemSettings()
         {
@@ -472,13 +472,14 @@ namespace GarmeDor.xySystem
                 Hashtable hashTable = stringOperation.ReadPropertiesFromFileInHashTable(
                     layoutFileNameFullPath, AppDefs.FILES_XY_SYSTEM_SETTINGS_FILE_SEPARATOR);
                 // A null table means the file could not be parsed into properties. Nothing is
-                // applied, and the read still counts as successful.
+                // applied; the error is kept and the caller sees false.
                 if (hashTable == null)
                 {
                     if (stringOperation.error.ErrorNumber != 0)
                     {
+                        error = stringOperation.error;
                     }
-                    return true;
+                    return false;
                 }
 
                 #region SIMPLE_SCALE_LOWER_LIMIT_X
