@@ -42,8 +42,8 @@ namespace GarmeDor.xySystem
             _startDraggingX = 0;
             _startDraggingY = 0;
 
-            // Fonts and brushes are created once here and reused by every paint, rather than being
-            // created on each repaint.
+            // Fonts, brushes and pens are created once here and reused by every paint, rather than
+            // being created on each repaint.
             _usedFont = new Font("Verdana", 10);
             _usedFontClickForNewPoint = new Font("Verdana", 15);
             _usedFontUnderlined = new Font("Verdana", 10, FontStyle.Underline);
@@ -54,6 +54,7 @@ namespace GarmeDor.xySystem
             _brushSides = new SolidBrush(Color.FromArgb(255, 109, 163, 190));
             _usedPen = new Pen(Brushes.Blue, 1);
             _gridPen = new Pen(Brushes.Gray, 1);
+            _tickPen = new Pen(_usedBrush);
             _gridPen.DashStyle = DashStyle.Dot;
             // _clickedPoints is shared with painting and with the point controller callback. Every
             // read or change must hold _lockClickedPointsForPaint.
@@ -576,6 +577,7 @@ namespace GarmeDor.xySystem
                         {
                             this.error = _clickedPointsForm.error;
                             this.error.HandleError(true, false);
+                            _clickedPointsForm.Dispose();
                             return;
                         }
                     }
@@ -595,6 +597,7 @@ namespace GarmeDor.xySystem
                             {
                                 this.error = _clickedPointsForm.error;
                                 this.error.HandleError(true, false);
+                                _clickedPointsForm.Dispose();
                                 return;
                             }
                         }
@@ -646,6 +649,7 @@ namespace GarmeDor.xySystem
                                     // repositioned later.
                                     this.Controls.Remove((ucDraggableSimple)discoveredIdentity.AssociatedObject1);
                                     _draggableControls.Remove((ucDraggableSimple)discoveredIdentity.AssociatedObject1);
+                                    ((ucDraggableSimple)discoveredIdentity.AssociatedObject1).Dispose();
                                 }
                                 _clickedPoints.Remove(discoveredIdentity);
                             }
@@ -979,7 +983,7 @@ namespace GarmeDor.xySystem
 	                    foreach (string messageForUser in messagesForUser)
 	                    {
 	                        // Messages stack downward from y=80, 20 px apart.
-	                        e.Graphics.DrawString(messageForUser, new Font("Verdana", 10), System.Drawing.Brushes.Red, new PointF(80, yOffset));
+	                        e.Graphics.DrawString(messageForUser, _usedFont, System.Drawing.Brushes.Red, new PointF(80, yOffset));
 	                        yOffset += 20;
 
 	                        messagesToDelete.Add(messageForUser);
@@ -1031,9 +1035,10 @@ namespace GarmeDor.xySystem
 					else
 					{
 						// On a failed init, the window's own error is reported and the window is
-						// not shown, though the field keeps it for the next click.
+						// disposed, so the next click makes a new one.
 						error = _chooseScaleFormX.error;
 						error.HandleError(true, false);
+						_chooseScaleFormX.Dispose();
 						
 						return;
 					}
@@ -1055,6 +1060,7 @@ namespace GarmeDor.xySystem
 						{
 							error = _chooseScaleFormX.error;
 							error.HandleError(true, false);
+							_chooseScaleFormX.Dispose();
 							
 							return;
 						}
@@ -1132,6 +1138,7 @@ namespace GarmeDor.xySystem
 					{
 						error = _chooseScaleFormY.error;
 						error.HandleError(true, false);
+						_chooseScaleFormY.Dispose();
 						
 						return;
 					}
@@ -1153,6 +1160,7 @@ namespace GarmeDor.xySystem
 						{
 							error = _chooseScaleFormY.error;
 							error.HandleError(true, false);
+							_chooseScaleFormY.Dispose();
 							
 							return;
 						}
@@ -1303,7 +1311,7 @@ namespace GarmeDor.xySystem
             // Vertical first defining step
             var currentPoint = new Point(LowerPixelLimit, this.Height - 15);
             // Each tick is a 10 px line rising from the label baseline at Height - 15.
-            e.Graphics.DrawLine(new Pen(this._usedBrush), currentPoint, new Point(currentPoint.X, currentPoint.Y - 10));
+            e.Graphics.DrawLine(this._tickPen, currentPoint, new Point(currentPoint.X, currentPoint.Y - 10));
 
             lock (this._xAxisCoordinateListLock)
             {
@@ -1706,7 +1714,7 @@ namespace GarmeDor.xySystem
                 // Vertical third Define vertical lines
                 currentPoint = new Point(startingPixelCoordinate, this.Height - 15);
                 e.Graphics.DrawLine(
-                    new Pen(this._usedBrush),
+                    this._tickPen,
                     currentPoint,
                     new Point(currentPoint.X, currentPoint.Y - 10));
 
@@ -1827,7 +1835,7 @@ namespace GarmeDor.xySystem
                     // The lower-limit tick is at x 50, with a 10-pixel mark reaching to x 60. This
                     // is the same column that every tick in the loop uses.
                     Point Xstart = new Point((int)(50), (int)(height));
-                    e.Graphics.DrawLine(new System.Drawing.Pen(_usedBrush), Xstart, new Point(Xstart.X + (int)(10), Xstart.Y));
+                    e.Graphics.DrawLine(_tickPen, Xstart, new Point(Xstart.X + (int)(10), Xstart.Y));
 
 
                     // Access to the coordinate lists is locked, presumably because they are read
@@ -2051,7 +2059,7 @@ namespace GarmeDor.xySystem
                         _valueToBeDrawnOnCoordinateForUpperLimitY = meas;
 
                         Point pX = new Point((int)(50), (int)(currentScaleLocation));
-                        e.Graphics.DrawLine(new System.Drawing.Pen(_usedBrush), pX, new Point(pX.X + (int)(10), pX.Y));
+                        e.Graphics.DrawLine(_tickPen, pX, new Point(pX.X + (int)(10), pX.Y));
 
                         lock (_yAxisCoordinateListLock)
                         {
@@ -2126,7 +2134,7 @@ namespace GarmeDor.xySystem
 
             // X ticks rise 10 pixels from the baseline, 15 pixels above the bottom edge.
             Point pX = new Point((int)(startPointOnCoordinateX), (int)(this.Height - 15));
-            e.Graphics.DrawLine(new System.Drawing.Pen(_usedBrush), pX, new Point(pX.X, pX.Y - 10));
+            e.Graphics.DrawLine(_tickPen, pX, new Point(pX.X, pX.Y - 10));
 
             lock (_xAxisCoordinateListLock)
             {
@@ -2180,7 +2188,7 @@ namespace GarmeDor.xySystem
                 _valueToBeDrawnOnCoordinateForUpperLimitX = measToChart;
 
                 Point pXx = new Point((int)(pixelToChart), (int)(this.Height - 15));
-                e.Graphics.DrawLine(new System.Drawing.Pen(_usedBrush), pXx, new Point(pXx.X, pXx.Y - 10));
+                e.Graphics.DrawLine(_tickPen, pXx, new Point(pXx.X, pXx.Y - 10));
                 
                 lock (_xAxisCoordinateListLock)
                 {
@@ -2245,7 +2253,7 @@ namespace GarmeDor.xySystem
                 }
 
                 Point startingLoc = new Point((int)(50), (int)(height));
-                e.Graphics.DrawLine(new System.Drawing.Pen(_usedBrush), startingLoc, new Point((int)(60), startingLoc.Y));
+                e.Graphics.DrawLine(_tickPen, startingLoc, new Point((int)(60), startingLoc.Y));
 
 
                 lock (_yAxisCoordinateListLock)
@@ -2297,7 +2305,7 @@ namespace GarmeDor.xySystem
                     _valueToBeDrawnOnCoordinateForUpperLimitY = measToChart;
 
                     Point pX = new Point((int)(50), (int)(pixelToChart));
-                    e.Graphics.DrawLine(new System.Drawing.Pen(_usedBrush), pX, new Point(pX.X + (int)(10), pX.Y));
+                    e.Graphics.DrawLine(_tickPen, pX, new Point(pX.X + (int)(10), pX.Y));
                     
 
                     lock (_yAxisCoordinateListLock)
@@ -2382,6 +2390,7 @@ namespace GarmeDor.xySystem
                 {
                     this.error = _clickedPointsForm.error;
                     this.error.HandleError(true, false);
+                    _clickedPointsForm.Dispose();
                 }
             }
             else if (_clickedPointsForm.IsDisposed)
@@ -2395,6 +2404,7 @@ namespace GarmeDor.xySystem
                 {
                     this.error = _clickedPointsForm.error;
                     this.error.HandleError(true, false);
+                    _clickedPointsForm.Dispose();
                 }
             }
             else
@@ -2793,6 +2803,7 @@ namespace GarmeDor.xySystem
                         {
                             this.Controls.Remove((Control)(ucDraggableSimple)clickedPointToUndo.AssociatedObject1);
                             _draggableControls.Remove((ucDraggableSimple)clickedPointToUndo.AssociatedObject1);
+                            ((ucDraggableSimple)clickedPointToUndo.AssociatedObject1).Dispose();
                         }
                         _clickedPoints.Remove(clickedPointToUndo);
                     } // end Lock  
@@ -3081,7 +3092,9 @@ namespace GarmeDor.xySystem
                 // BringAllPointsIntoView takes inside the loop.
                 lock(_clickedPoints)
                 {
-                    foreach (AppClickedPoint clickedPoint in _clickedPoints)
+                    // A copy is walked, because BringAllPointsIntoView pumps messages, and an
+                    // undo among them removes a point from the list.
+                    foreach (AppClickedPoint clickedPoint in _clickedPoints.ToArray())
                     {
                         // Clamps every point into the plot before it is converted, so the scale
                         // lookup sees in-range pixels.
@@ -3115,7 +3128,9 @@ namespace GarmeDor.xySystem
         {
             lock (_lockClickedPointsForPaint)
             { // begin Lock    
-                foreach (ucDraggableSimple draggableControl in _draggableControls)
+                // A copy is walked, because the DoEvents calls below can run an undo that removes a
+                // handle from the list.
+                foreach (ucDraggableSimple draggableControl in _draggableControls.ToArray())
                 {
                     if (draggableControl != null && draggableControl.Tag1 != null
                                         && draggableControl.Tag1 is AppClickedPoint)
@@ -3195,6 +3210,7 @@ namespace GarmeDor.xySystem
                         {
                             this.Controls.Remove((Control)(ucDraggableSimple)clickedPoint.AssociatedObject1);
                             _draggableControls.Remove((ucDraggableSimple)clickedPoint.AssociatedObject1);
+                            ((ucDraggableSimple)clickedPoint.AssociatedObject1).Dispose();
                         } // end if
                     } // end iteration
                     _clickedPoints.Clear();
@@ -3231,6 +3247,7 @@ namespace GarmeDor.xySystem
                 {
                     this.error = _magnifierForm.error;
                     this.error.HandleError(true, false);
+                    _magnifierForm.Dispose();
                 }
             }
             else if (_magnifierForm.IsDisposed)
@@ -3244,6 +3261,7 @@ namespace GarmeDor.xySystem
                 {
                     this.error = _magnifierForm.error;
                     this.error.HandleError(true, false);
+                    _magnifierForm.Dispose();
                 }
             }
             else
@@ -3273,6 +3291,7 @@ namespace GarmeDor.xySystem
                 {
                     this.error = _settingsWindow.error;
                     this.error.HandleError(true, false);
+                    _settingsWindow.Dispose();
                     return;
                 }
             }
@@ -3287,6 +3306,7 @@ namespace GarmeDor.xySystem
                 {
                     this.error = _settingsWindow.error;
                     this.error.HandleError(true, false);
+                    _settingsWindow.Dispose();
                     return;
                 }
             }
@@ -3566,7 +3586,7 @@ namespace GarmeDor.xySystem
             //a. create a save file dialog
             try
             {
-                SaveFileDialog dlgSave = new SaveFileDialog();
+                using SaveFileDialog dlgSave = new SaveFileDialog();
                 dlgSave.Filter = "All files(*.*)|*.*";
                 dlgSave.FilterIndex = 0; dlgSave.RestoreDirectory = true;
                 string tmpPath = string.Empty;
@@ -3590,7 +3610,7 @@ namespace GarmeDor.xySystem
                     }
                     // The bitmap covers the full form size, including the title bar and borders,
                     // not just the client area.
-                    Bitmap bmp = new Bitmap(this.Width, this.Height);
+                    using Bitmap bmp = new Bitmap(this.Width, this.Height);
                     this.DrawToBitmap(bmp, new Rectangle(0, 0, this.Width, this.Height));
                     bmp.Save(tmpPath, imgFormat);
                 }//If selected a file
@@ -3650,6 +3670,7 @@ namespace GarmeDor.xySystem
                     //Handle error
                     error = _pointViewSettings.error;
                     error.HandleError(true);
+                    _pointViewSettings.Dispose();
                     return;
                 }
             }
@@ -3665,6 +3686,7 @@ namespace GarmeDor.xySystem
                     //Handle error
                     error = _pointViewSettings.error;
                     error.HandleError(true);
+                    _pointViewSettings.Dispose();
                     return;
                 }
             }
@@ -3702,6 +3724,7 @@ namespace GarmeDor.xySystem
                     //Handle error
                     error = _moveCanvas.error;
                     error.HandleError(true);
+                    _moveCanvas.Dispose();
                     return;
                 }
             }
@@ -3717,6 +3740,7 @@ namespace GarmeDor.xySystem
                     //Handle error
                     error = _moveCanvas.error;
                     error.HandleError(true);
+                    _moveCanvas.Dispose();
                     return;
                 }
             }
@@ -3938,6 +3962,7 @@ namespace GarmeDor.xySystem
                             _clickedPoints.Remove(clickedPoint);
                             this.Controls.Remove(draggableControl);
                             _draggableControls.Remove(draggableControl);
+                            draggableControl.Dispose();
                         }
                     }
                     // The point is drawn by the form's paint, so a repaint is needed to clear it.
@@ -4024,10 +4049,10 @@ namespace GarmeDor.xySystem
             {
                 appSettings = new AppLocalSettings(this);
                 operationResult = appSettings.SaveXySystemSettings();
-                // A failed save does not cancel closing; the form closes anyway.
+                // A failed save is shown but does not cancel closing; the form closes anyway.
                 if (!operationResult)
                 {
-                    int errorNumber = appSettings.error.ErrorNumber;
+                    appSettings.error.HandleError(true, false);
                 }
             }//End of lock
         }//end of method

@@ -261,6 +261,7 @@ namespace GarmeDor.xySystem
         private Brush _usedBrushRedError;
         private Pen  _usedPen;
         private Pen _gridPen;
+        private Pen _tickPen;
 
         private Brush _brushSides;
 
